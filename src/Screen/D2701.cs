@@ -9,12 +9,6 @@ using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
 using NewInsManager.RENSANEX.Global;
-using NewInsManager.RENSANEX.Util;
-using NewInsManager.RENSANEX.Util.DAO;
-using NewInsManager.RENSANEX.Util.RENSANEX;
-using NewInsManager.RENSANEX.Util.ICE;
-using NewInsManager.RENSANEX.Util.Layout;
-using NewInsManager.JFX.Layout;
 using NewInsManager.Screen.Base;
 
 namespace NewInsManager.Screen

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using NewInsManager.RENSANEX.Common;
 using NewInsManager.RENSANEX.Common.Data;
 using NewInsManager.Screen.Base;
-using NewInsManager.RENSANEX.Forms;
 using NewInsManager.RENSANEX.Global;
-using NewInsManager.RENSANEX.Common.ext;
 using NewInsManager.RENSANEX.Common.Utility;
 
 namespace NewInsManager.Screen

@@ -1,7 +1,5 @@
 using NewInsManager.RENSANEX.Common.Profile;
-using NewInsManager.RENSANEX.ExtensionMethod;
 using NewInsManager.RENSANEX.Global;
-using NewInsManager.RENSANEX.Util;
 using System;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;

@@ -1,6 +1,4 @@
 using NewInsManager.RENSANEX.Database;
-using NewInsManager.RENSANEX.ExtensionMethod;
-using NewInsManager.RENSANEX.Util;
 using NewInsManager.Screen;
 using System;
 using System.Diagnostics;

@@ -1,6 +1,4 @@
 using NewInsManager.RENSANEX.Crypto;
-using NewInsManager.RENSANEX.ExtensionMethod;
-using NewInsManager.RENSANEX.Util;
 using System;
 using System.Diagnostics;
 

@@ -1,0 +1,40 @@
+using System.Windows.Forms;
+using NewInsManager.Screen.Base;
+
+namespace NewInsManager
+{
+    /// <summary>
+    /// 화면을 탭으로 여는 컨테이너
+    /// </summary>
+    public class MDIControl : TabControl
+    {
+        /// <summary>
+        /// 화면을 새 탭으로 연다.
+        /// </summary>
+        public void Add(ScreenBase screen)
+        {
+            TabPage page = new TabPage(screen.Text);
+            page.Name = screen.Name;
+            page.Controls.Add(screen);
+            TabPages.Add(page);
+
+            // 화면이 닫히면 탭도 닫는다.
+            screen.FormClosed += (sender, e) => { TabPages.Remove(page); page.Dispose(); Visible = TabPages.Count > 0 || Dock == DockStyle.Fill; };
+            screen.Show();
+
+            Visible = true;
+            SelectedTab = page;
+        }
+
+        /// <summary>
+        /// 같은 이름의 화면이 열린 탭을 선택한다.
+        /// </summary>
+        public void FocusForm(ScreenBase screen)
+        {
+            if (TabPages.ContainsKey(screen.Name))
+            {
+                SelectedTab = TabPages[screen.Name];
+            }
+        }
+    }
+}

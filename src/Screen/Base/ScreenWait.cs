@@ -1,0 +1,32 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace NewInsManager.Screen.Base
+{
+    /// <summary>
+    /// 화면을 여는 동안 보이는 대기 화면
+    /// </summary>
+    public class ScreenWait : Form
+    {
+        public ScreenWait()
+        {
+            Label lblWait = new Label();
+            lblWait.Text = "화면을 여는 중입니다. 잠시 기다려 주십시오.";
+            lblWait.Dock = DockStyle.Fill;
+            lblWait.TextAlign = ContentAlignment.MiddleCenter;
+            Controls.Add(lblWait);
+
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterScreen;
+            ControlBox = false;
+            ShowInTaskbar = false;
+            TopMost = true;
+            Size = new Size(320, 100);
+        }
+
+        public void Exit()
+        {
+            Close();
+        }
+    }
+}
