@@ -35,7 +35,7 @@ namespace NewInsManager
             mnuScreen.DropDownItems.Add("종료", null, (sender, e) => Close());
 
             ToolStripMenuItem mnuHelp = new ToolStripMenuItem("도움말");
-            mnuHelp.DropDownItems.Add("업데이트 내역", null, (sender, e) => ShowNotice());
+            mnuHelp.DropDownItems.Add("업데이트 내역", null, (sender, e) => ShowNotice()).Name = "mnuNotice";
 
             _menu.Items.Add(mnuScreen);
             _menu.Items.Add(mnuHelp);

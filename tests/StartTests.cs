@@ -72,6 +72,16 @@ namespace NewInsManager.Tests
             Assert.Equal("상태 문구", App.Ui(() => FindStatus(main).Items[0].Text));
         }
 
+        [Fact]
+        public void 도움말_메뉴는_업데이트_내역을_보인다()
+        {
+            MainForm main = App.Main();
+            App.Post(() => App.MenuItem(main, "mnuNotice").PerformClick());
+            string text = App.Message();
+            Assert.Contains("Ver " + GVersion.AppVersion, text);
+            foreach (string notice in GVersion.Notice.업데이트목록) { Assert.Contains(notice, text); }
+        }
+
         private static StatusStrip FindStatus(Form main)
         {
             foreach (Control c in main.Controls) { if (c is StatusStrip) { return (StatusStrip)c; } }
