@@ -83,13 +83,9 @@ namespace NewInsManager.Tests
             });
         }
 
-        /// <summary>
-        /// 대화상자가 닫히기를 기다려 버린다. (Mono 는 버리지 않은 대화상자를 도메인을 내릴 때 종료자에서 정리하다 멈춘다)
-        /// </summary>
         private static void Closed(Form d)
         {
             App.Wait(() => !d.Visible);
-            App.Ui(() => d.Dispose());
         }
 
         private static void Press(F2000 f, Keys keys)
