@@ -24,6 +24,7 @@ namespace NewInsManager.Tests.Support
         private static SynchronizationContext _ui;
         private static Thread _uiThread;
         private static volatile bool _running;
+        private static volatile bool _shutdown;
 
         /// <summary>
         /// 프로그램을 (다시) 시작하고 로그인 화면이 뜨면 돌려준다.
@@ -42,8 +43,15 @@ namespace NewInsManager.Tests.Support
                     SynchronizationContext.SetSynchronizationContext(_ui);
                     ready.Set();
                     // 프로그램의 Application.Run(MainForm) 이 끝나면 바깥 루프도 끝나므로 다시 돈다.
-                    while (true) { Application.Run(); }
+                    while (!_shutdown) { Application.Run(); }
                 });
+                // 테스트 프로세스가 끝날 때 UI 스레드의 메시지 루프를 끝내야 mono 가 종료된다.
+                AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+                {
+                    _shutdown = true;
+                    _ui.Post(_ => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Dispose(); } Application.ExitThread(); }, null);
+                    _uiThread.Join(5000);
+                };
                 _uiThread.SetApartmentState(ApartmentState.STA);
                 _uiThread.IsBackground = true;
                 _uiThread.Start();
