@@ -6,5 +6,5 @@ export TEST_PG_PORT=${TEST_PG_PORT:-55433}
 dotnet build tests/NewInsManager.Tests.csproj -nologo -v q
 db/pg.sh reset "$TEST_PG_PORT"
 rm -rf tests/bin/home && mkdir -p tests/bin/home
-HOME=$PWD/tests/bin/home LANG=ko_KR.UTF-8 MONO_IOMAP=all timeout -k 10 1800 xvfb-run -a -s "-screen 0 1400x1000x24" \
-  mono tests/bin/Client/xunit.console.exe tests/bin/Client/NewInsManager.Tests.dll -parallel none -noshadow -noappdomain "$@"
+HOME=$PWD/tests/bin/home LANG=ko_KR.UTF-8 MONO_IOMAP=all xvfb-run -a -s "-screen 0 1400x1000x24" \
+  timeout -k 10 1800 mono tests/bin/Client/xunit.console.exe tests/bin/Client/NewInsManager.Tests.dll -parallel none -noshadow -noappdomain "$@"
