@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using NewInsManager.RENSANEX.Global;
+using NewInsManager.Screen;
 using NewInsManager.Screen.Base;
 
 namespace NewInsManager
@@ -30,6 +31,10 @@ namespace NewInsManager
             AddScreenMenu(mnuScreen, 3100, "MS-SQL 데이터베이스 조회");
             AddScreenMenu(mnuScreen, 3400, "개인정보 암호화 설정");
             AddScreenMenu(mnuScreen, 5000, "이용자 설정정보");
+            ToolStripMenuItem mnuLog = new ToolStripMenuItem("로그 보기");
+            mnuLog.Name = "mnuLog";
+            mnuLog.Click += (sender, e) => ShowLog();
+            mnuScreen.DropDownItems.Add(mnuLog);
             mnuScreen.DropDownItems.Add(new ToolStripSeparator());
             mnuScreen.DropDownItems.Add("화면 닫기", null, (sender, e) => CloseCurrentScreen());
             mnuScreen.DropDownItems.Add("종료", null, (sender, e) => Close());
@@ -74,6 +79,25 @@ namespace NewInsManager
             if (page != null && page.Controls.Count > 0)
             {
                 ((Form)page.Controls[0]).Close();
+            }
+        }
+
+        /// <summary>
+        /// 로그 파일을 골라 로그 보기(D2701)로 연다.
+        /// </summary>
+        private void ShowLog()
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Title = "로그 파일 선택";
+                dlg.Filter = "로그 파일 (*.log;*.txt)|*.log;*.txt|모든 파일 (*.*)|*.*";
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+
+                using (D2701 dlgLog = new D2701(dlg.FileName))
+                {
+                    dlgLog.ShowDialog(this);
+                }
             }
         }
 

@@ -75,6 +75,8 @@ namespace NewInsManager.Screen
         {
             if (e.Control == false)
                 return;
+            if (e.KeyCode == Keys.F)
+                ShowSearchDialog();
         }
         private void D2701_Load(object sender, EventArgs e)
         {
@@ -117,10 +119,10 @@ namespace NewInsManager.Screen
         public void LoadServiceLog()
         {
             string data = ReadTextFile(fullPath);
-            // RichTextBox stores line breaks as "\n", so the file text is normalized the same way
-            // before comparing; otherwise every tick would see a change and reload. A failed read
-            // returns null, which throws here.
-            if (tbx.Text != data.Replace("\r\n", "\n"))
+            // RichTextBox stores line breaks as "\n" (under Mono it keeps "\r\n"), so both texts are
+            // normalized before comparing; otherwise every tick would see a change and reload. A
+            // failed read returns null, which throws here.
+            if (tbx.Text.Replace("\r\n", "\n") != data.Replace("\r\n", "\n"))
             {
               
                 // The hidden copy is shown over tbx while it is cleared and refilled, so the user
