@@ -126,7 +126,7 @@ namespace NewInsManager.Tests
             D2701 dlg = OpenLog(szPath);
             // 여기에는 Windows 메모장이 없다.
             App.Click(dlg, "btn파일열기", post: true);
-            Assert.NotEmpty(App.Message());
+            Assert.Equal("Cannot find the specified file", App.Message());
 
             File.Delete(szPath);
             App.Click(dlg, "btn파일열기", post: true);
@@ -159,6 +159,7 @@ namespace NewInsManager.Tests
             Assert.Equal(new[] { 9, 5 }, App.Ui(() => new[] { tbx.SelectionStart, tbx.SelectionLength }));
             App.Click(find, "btn다음찾기");
             Assert.Equal(new[] { 28, 5 }, App.Ui(() => new[] { tbx.SelectionStart, tbx.SelectionLength }));
+            Assert.Equal("error", App.Ui(() => tbx.SelectedText));
             App.Click(find, "btn다음찾기");
             Assert.Equal(9, App.Ui(() => tbx.SelectionStart));
 

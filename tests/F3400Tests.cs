@@ -129,15 +129,18 @@ namespace NewInsManager.Tests
         [Fact]
         public void 데이터변경은_여러_테이블의_값을_새_방식으로_바꾼다()
         {
-            App.Sql("DELETE FROM gonline_info; DELETE FROM gacct; DELETE FROM gclient");
+            App.Sql("DELETE FROM gonline_info; DELETE FROM gacct; DELETE FROM gclient; DELETE FROM gfb_acct_tran_sum");
             string[] arTel = Enumerable.Range(1, 1001).Select(n => "010-" + n.ToString("0000") + "-5678").ToArray();
             App.Sql("INSERT INTO gclient (client_seq, contract_id, tel_nb, cell_nb, email) SELECT n, 'C1', t, NULL, @p1 FROM unnest(@p0::text[]) WITH ORDINALITY AS u(t, n)",
                 arTel.Select(t => _cp.EncryptString(t, "1")).ToArray(), _cp.EncryptString("hong@example.com", "1"));
             App.Sql("INSERT INTO gonline_info (online_info_id, tel_nb) VALUES ('A1', @p0), ('A2', @p1)", _cp.EncryptString("02-123-4567", "1"), _cp.EncryptString("대표 전화", "1"));
             App.Sql("INSERT INTO gacct (acct_seq, acct_nb, acct_nb_new) VALUES (1, @p0, @p1), (2, @p2, NULL)",
                 _cp.EncryptString("110-222-333333", "1"), _cp.EncryptString("110-222-444444", "1"), _cp.EncryptString("기업 계좌 1", "1"));
+            // 키에 개인정보 컬럼(ACCT_NB)이 있는 테이블
+            App.Sql("INSERT INTO gfb_acct_tran_sum VALUES ('B1', 'C1', @p0, '20261201'), ('B1', 'C1', @p1, '20261201')",
+                _cp.EncryptString("333-01", "1"), _cp.EncryptString("333-02", "1"));
             F3400 f = Open();
-            Choose(f, "1", "2", false, true, "GONLINE_INFO", "GACCT", "GCLIENT");
+            Choose(f, "1", "2", false, true, "GONLINE_INFO", "GACCT", "GCLIENT", "GFB_ACCT_TRAN_SUM");
 
             string szText = RunMigration(f, "btnCryptChange");
             Assert.Contains("--GCLIENT 변환대상 Row 1001 건", szText);
@@ -156,6 +159,8 @@ namespace NewInsManager.Tests
             Assert.Equal("110-222-444444", _cp.DecryptString((string)dt.Rows[0][1], "2"));
             Assert.Equal("기업 계좌 1", _cp.DecryptString((string)dt.Rows[1][0], "2"));
             Assert.Equal(DBNull.Value, dt.Rows[1][1]);
+            dt = App.Sql("SELECT acct_nb FROM gfb_acct_tran_sum");
+            Assert.Equal(new[] { "333-01", "333-02" }, dt.Rows.Cast<DataRow>().Select(r => _cp.DecryptString((string)r[0], "2")).OrderBy(s => s));
         }
 
         [Fact]

@@ -275,7 +275,7 @@ namespace NewInsManager.Screen
 
             다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
             다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
-            CryptTables.Add("GFB_ACCT_TRAN_SUM", new CryptTableInfo("GFB_ACCT_TRAN_SUM", 다국어컬럼정보, true, "PK_GFB_ACCT_TRAN_SUM", "FB_BANK_ID,FB_CO_CD,ACCT_NB, TR_DATE"));
+            CryptTables.Add("GFB_ACCT_TRAN_SUM", new CryptTableInfo("GFB_ACCT_TRAN_SUM", 다국어컬럼정보, true, "PK_GFB_ACCT_TRAN_SUM", "FB_BANK_ID,FB_CO_CD,ACCT_NB,TR_DATE"));
 
             다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
             다국어컬럼정보.Add("JA_ACCT_NB", new CryptColumnInfo("JA_ACCT_NB", true, 20, 128, true));
@@ -988,8 +988,7 @@ namespace NewInsManager.Screen
 
             string[] cParam = sColumnNames.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
             // RemoveEmptyEntries drops empty pieces such as the one in "a,,b", but keeps
-            // surrounding spaces. In the key list "FB_BANK_ID,FB_CO_CD,ACCT_NB, TR_DATE" the last
-            // piece is " TR_DATE".
+            // surrounding spaces, so key lists are written without spaces.
             string[] pParam = sPrimaryKeys.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
 
             foreach (DataRow drVal in dtVals.Rows)
