@@ -141,6 +141,13 @@ namespace NewInsManager.Tests
             System.Windows.Forms.Timer timer = (System.Windows.Forms.Timer)typeof(D2701).GetField("timer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
             Close(dlg);
             Assert.False(timer.Enabled);
+
+            // 창의 닫기 상자(X)로 닫아도 멈춘다.
+            dlg = OpenLog(NewFile("close.log", "닫기\r\n"));
+            timer = (System.Windows.Forms.Timer)typeof(D2701).GetField("timer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
+            App.Ui(() => dlg.Close());
+            App.Wait(() => !Application.OpenForms.OfType<D2701>().Any());
+            Assert.False(timer.Enabled);
         }
 
         [Fact]

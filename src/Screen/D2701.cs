@@ -248,6 +248,9 @@ namespace NewInsManager.Screen
             {
                 components.Dispose();
             }
+            // timer is not in components: closed by the window's close box it would keep reloading.
+            if (disposing)
+                timer.Dispose();
             base.Dispose(disposing);
         }
 
