@@ -233,7 +233,8 @@ namespace NewInsManager.RENSANEX.Database
                 // 같은 이름의 컬럼은 DataTable 규칙대로 번호를 붙인다.
                 string szUnique = szName;
                 for (int n = 1; dt.Columns.Contains(szUnique); n++) { szUnique = szName + n; }
-                dt.Columns.Add(szUnique, reader.GetFieldType(i));
+                // SQLite 는 컬럼 형식이 없고 행마다 값의 형식이 다를 수 있어(정수 뒤의 실수 등) 값의 형식 그대로 둔다.
+                dt.Columns.Add(szUnique, reader is SqliteDataReader ? typeof(object) : reader.GetFieldType(i));
             }
 
             object[] arValues = new object[reader.FieldCount];

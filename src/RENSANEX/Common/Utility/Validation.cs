@@ -224,6 +224,8 @@ namespace NewInsManager.RENSANEX.Common.Utility
 				return -1;
 
 			dtSuccess = dtOrg.Copy();
+			// 새로 추가된(Added) 행은 Delete 하면 바로 빠져 아래 foreach 가 깨지므로 먼저 확정한다.
+			dtSuccess.AcceptChanges();
 			// Clone takes the schema only, so dtError starts empty with the same columns.
 			dtError = dtOrg.Clone();
 
