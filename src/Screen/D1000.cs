@@ -49,18 +49,8 @@ namespace NewInsManager.Screen
             AddRow(5, "비밀번호", txt비밀번호, "txt비밀번호");
             AddRow(6, "SQLite 파일", txt파일, "txt파일");
 
-            btn접속.Name = "btn접속";
-            btn접속.Text = "접속";
-            btn접속.SetBounds(180, 250, 90, 28);
-            btn접속.Click += btn접속_Click;
-            btn취소.Name = "btn취소";
-            btn취소.Text = "취소";
-            btn취소.SetBounds(276, 250, 90, 28);
-            btn취소.DialogResult = DialogResult.Cancel;
-            Controls.Add(btn접속);
-            Controls.Add(btn취소);
+            AddDialogButtons(btn접속, "접속", btn접속_Click, btn취소, 250);
             AcceptButton = btn접속;
-            CancelButton = btn취소;
 
             cboDB종류.SelectedIndexChanged += (sender, e) => LoadSettings();
             int nIndex = Array.IndexOf(_arDbType, (DatabaseManager.DatabaseType)GConfigure.DB_TYPE);
@@ -80,16 +70,6 @@ namespace NewInsManager.Screen
         public override string GetScreenDescription()
         {
             return "데이터베이스에 접속합니다.";
-        }
-
-        private void AddRow(int nRow, string szLabel, Control ctrl, string szName)
-        {
-            ctrl.Name = szName;
-            Label lbl = new Label() { Text = szLabel, TextAlign = ContentAlignment.MiddleLeft };
-            lbl.SetBounds(14, 14 + nRow * 33, 100, 24);
-            ctrl.SetBounds(120, 14 + nRow * 33, 246, 24);
-            Controls.Add(lbl);
-            Controls.Add(ctrl);
         }
 
         private DatabaseManager.DatabaseType SelectedDbType

@@ -39,17 +39,7 @@ namespace NewInsManager.Screen
             AddRow(3, "등록일", txt등록일, "txt등록일");
             AddRow(4, "만료일", txt만료일, "txt만료일");
 
-            btn저장.Name = "btn저장";
-            btn저장.Text = "저장";
-            btn저장.SetBounds(220, 178, 90, 28);
-            btn저장.Click += btn저장_Click;
-            btn취소.Name = "btn취소";
-            btn취소.Text = "취소";
-            btn취소.SetBounds(316, 178, 90, 28);
-            btn취소.DialogResult = DialogResult.Cancel;
-            Controls.Add(btn저장);
-            Controls.Add(btn취소);
-            CancelButton = btn취소;
+            AddDialogButtons(btn저장, "저장", btn저장_Click, btn취소, 178);
         }
 
         public override string GetScreenCode()
@@ -65,16 +55,6 @@ namespace NewInsManager.Screen
         public override string GetScreenDescription()
         {
             return "온라인정보의 인증서정보를 변경합니다.";
-        }
-
-        private void AddRow(int nRow, string szLabel, Control ctrl, string szName)
-        {
-            ctrl.Name = szName;
-            Label lbl = new Label() { Text = szLabel, TextAlign = ContentAlignment.MiddleLeft };
-            lbl.SetBounds(14, 14 + nRow * 32, 90, 24);
-            ctrl.SetBounds(110, 14 + nRow * 32, 296, 24);
-            Controls.Add(lbl);
-            Controls.Add(ctrl);
         }
 
         /// <summary>

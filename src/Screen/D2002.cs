@@ -38,17 +38,7 @@ namespace NewInsManager.Screen
             Controls.Add(lbl온라인ID);
             Controls.Add(txtCertPath);
 
-            btn저장.Name = "btn저장";
-            btn저장.Text = "저장";
-            btn저장.SetBounds(320, 84, 90, 28);
-            btn저장.Click += btn저장_Click;
-            btn취소.Name = "btn취소";
-            btn취소.Text = "취소";
-            btn취소.SetBounds(416, 84, 90, 28);
-            btn취소.DialogResult = DialogResult.Cancel;
-            Controls.Add(btn저장);
-            Controls.Add(btn취소);
-            CancelButton = btn취소;
+            AddDialogButtons(btn저장, "저장", btn저장_Click, btn취소, 84);
         }
 
         public override string GetScreenCode()

@@ -1,3 +1,5 @@
+using System;
+using System.Drawing;
 using System.Windows.Forms;
 using NewInsManager.RENSANEX.Global;
 
@@ -56,6 +58,39 @@ namespace NewInsManager.Screen.Base
         /// </summary>
         public virtual void D_OnScreen_Recv(object sender, ScreenEventArgs e)
         {
+        }
+        #endregion
+
+        #region 대화상자 배치
+        /// <summary>
+        /// nRow 번째 줄에 항목 이름과 입력 컨트롤을 둔다. (컨트롤은 오른쪽 끝까지)
+        /// </summary>
+        protected void AddRow(int nRow, string szLabel, Control ctrl, string szName)
+        {
+            ctrl.Name = szName;
+            Label lbl = new Label() { Text = szLabel, TextAlign = ContentAlignment.MiddleLeft };
+            lbl.SetBounds(14, 14 + nRow * 33, 100, 24);
+            ctrl.SetBounds(120, 14 + nRow * 33, ClientSize.Width - 134, 24);
+            Controls.Add(lbl);
+            Controls.Add(ctrl);
+        }
+
+        /// <summary>
+        /// 오른쪽 아래(nTop)에 실행 버튼("btn"+문구)과 취소 버튼(btn취소)을 둔다.
+        /// </summary>
+        protected void AddDialogButtons(Button btnOk, string szOkText, EventHandler onOk, Button btnCancel, int nTop)
+        {
+            btnOk.Name = "btn" + szOkText;
+            btnOk.Text = szOkText;
+            btnOk.SetBounds(ClientSize.Width - 200, nTop, 90, 28);
+            btnOk.Click += onOk;
+            btnCancel.Name = "btn취소";
+            btnCancel.Text = "취소";
+            btnCancel.SetBounds(ClientSize.Width - 104, nTop, 90, 28);
+            btnCancel.DialogResult = DialogResult.Cancel;
+            Controls.Add(btnOk);
+            Controls.Add(btnCancel);
+            CancelButton = btnCancel;
         }
         #endregion
 
