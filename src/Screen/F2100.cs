@@ -38,6 +38,8 @@ namespace NewInsManager.Screen
             InitTextBoxData();
 
             해지계좌DataGrid.CellPainting += 해지계좌DataGrid_CellPainting;
+            cb해지계좌헤더.Click += new EventHandler(cb해지계좌헤더_Click);
+            해지계좌DataGrid.Controls.Add(cb해지계좌헤더);
             txt거래금액.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtOnlyNum_KeyPress);
             txt거래후잔액.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtOnlyNum_KeyPress);
         }
@@ -326,7 +328,7 @@ namespace NewInsManager.Screen
                 }
             }
 
-            해지계좌DataGrid.Rows.Add("true", 계좌일련번호, 계좌번호, 구분, 거래날짜, 거래금액, 거래후잔액, 거래점명, 적요, 내용, 계좌종류2);
+            해지계좌DataGrid.Rows.Add(true, 계좌일련번호, 계좌번호, 구분, 거래날짜, 거래금액, 거래후잔액, 거래점명, 적요, 내용, 계좌종류2);
             // Stored after the row is added so the next add can continue the sequence from it.
             Btn_stat = "추가";
             _거래일자_P = 거래날짜;
@@ -653,14 +655,12 @@ namespace NewInsManager.Screen
                 // Centres the 15-pixel box in the header cell, e.g. a 50-wide column gives (50 -
                 // 15) / 2 + 1 = 18.
                 int offsetx = (e.CellBounds.Width - nChkBoxWidth) / 2 + 1;
-                int offsety = (e.ClipBounds.Height - nChkBoxHeight) / 2 + 1;
+                int offsety = (e.CellBounds.Height - nChkBoxHeight) / 2 + 1;
 
                 pt.X += offsetx;
                 pt.Y += offsety;
                 cb해지계좌헤더.Size = new Size(nChkBoxWidth, nChkBoxHeight);
                 cb해지계좌헤더.Location = pt;
-                cb해지계좌헤더.Click += new EventHandler(cb해지계좌헤더_Click);
-                ((DataGridView)sender).Controls.Add(cb해지계좌헤더);
 
                 // Marks the header cell as painted here, so the default header text and glyph are
                 // not drawn over the box.
