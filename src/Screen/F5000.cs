@@ -496,6 +496,8 @@ namespace NewInsManager.Screen
                 {
                     this.dgvXmlList.Columns.Clear();
                     this.dgvXmlList.Rows.Clear();
+                    this.dgvXmlList.AllowUserToAddRows = false;
+                    this.dgvXmlList.AllowUserToDeleteRows = false;
                     // New readers are created for each detail so that setGrid never reads a
                     // previous entry's XML.
                     this._xmlRound = new XmlMemory();
@@ -526,8 +528,6 @@ namespace NewInsManager.Screen
                             this.dgvXmlList.Columns[index2].Width = 183;
                         this.dgvXmlList.Columns[index2].ReadOnly = true;
                     }
-                    this.dgvXmlList.AllowUserToAddRows = false;
-                    this.dgvXmlList.AllowUserToDeleteRows = false;
                 }
             }
             catch (Exception ex)
