@@ -257,6 +257,9 @@ namespace NewInsManager.Tests
                 // 포커스가 든 탭을 지우면 Mono 의 TabControl 이 예외를 내고 프로그램이 끝나므로 포커스를 탭 밖으로 옮긴다.
                 GApplication.MDIControl.Focus();
                 ((Form)page.Controls[0]).Close();
+                // 닫은 화면의 글꼴을 UI 스레드가 쉬는 동안 정리한다. (libgdiplus 글꼴 해제가 그리기와 겹치면 프로세스가 죽는다)
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
             });
             return App.Open<T>(code);
         }
