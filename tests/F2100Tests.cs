@@ -206,9 +206,15 @@ namespace NewInsManager.Tests
         }
 
         [Fact]
-        public void 원장갱신은_고른_계좌의_잔액만_0으로_한다()
+        public void 원장갱신은_고른_계좌의_잔액만_0으로_하고_목록에_없는_계좌는_막는다()
         {
             F2100 f = Open();
+            App.Click(f, "btn원장갱신", post: true);
+            Assert.Equal("계좌번호를 선택해주세요.", App.Message());
+            // 콤보에 목록에 없는 계좌를 입력하면 추가와 원장갱신이 같은 메시지로 막는다.
+            App.Ui(() => { ComboBox c = App.Find<ComboBox>(f, "cbo계좌선택"); c.SelectedIndex = -1; c.Text = "999"; });
+            App.Click(f, "btn추가", post: true);
+            Assert.Equal("계좌번호를 선택해주세요.", App.Message());
             App.Click(f, "btn원장갱신", post: true);
             Assert.Equal("계좌번호를 선택해주세요.", App.Message());
 

@@ -166,7 +166,7 @@ namespace NewInsManager.Screen
 
         public bool 유효성검사()
         {
-            if (string.IsNullOrEmpty(cbo계좌선택.SelectedValue.ToString()))
+            if (string.IsNullOrEmpty(Convert.ToString(cbo계좌선택.SelectedValue)))
             {
                 GApplication.MessageBoxStop("계좌번호를 선택해주세요.");
                 cbo계좌선택.Focus();
@@ -508,7 +508,7 @@ namespace NewInsManager.Screen
 
         private void btn원장갱신_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(cbo계좌선택.SelectedValue.ToString()))
+            if (string.IsNullOrEmpty(Convert.ToString(cbo계좌선택.SelectedValue)))
             {
                 GApplication.MessageBoxStop("계좌번호를 선택해주세요.");
                 cbo계좌선택.Focus();
