@@ -18,8 +18,14 @@ namespace NewInsManager
             page.Controls.Add(screen);
             TabPages.Add(page);
 
-            // 화면이 닫히면 탭도 닫는다.
-            screen.FormClosed += (sender, e) => { TabPages.Remove(page); page.Dispose(); Visible = TabPages.Count > 0 || Dock == DockStyle.Fill; };
+            // 화면이 닫히면 탭도 닫는다. 포커스가 든 탭을 지우면 Mono 의 TabControl 이 예외를 내므로 포커스를 먼저 옮긴다.
+            screen.FormClosed += (sender, e) =>
+            {
+                Focus();
+                TabPages.Remove(page);
+                page.Dispose();
+                Visible = TabPages.Count > 0 || Dock == DockStyle.Fill;
+            };
             screen.Show();
 
             Visible = true;
