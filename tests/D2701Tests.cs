@@ -146,7 +146,7 @@ namespace NewInsManager.Tests
             dlg = OpenLog(NewFile("close.log", "닫기\r\n"));
             timer = (System.Windows.Forms.Timer)typeof(D2701).GetField("timer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
             App.Ui(() => dlg.Close());
-            App.Wait(() => !Application.OpenForms.OfType<D2701>().Any());
+            App.Wait(() => dlg.IsDisposed);
             Assert.False(timer.Enabled);
         }
 
