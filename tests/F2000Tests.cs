@@ -263,11 +263,11 @@ namespace NewInsManager.Tests
             Assert.Equal(변경됨, App.Message());
             Closed(d);
 
-            // 서비스는 \ 를 두 번 써서 저장한다. 다른 MAC 의 경로는 그대로다.
+            // 입력한 그대로 저장한다. 다른 MAC 의 경로는 그대로다.
             DataTable dt = App.Sql("select mac_addr, cert_path from gonline_cert where online_info_id = 'kb02' order by mac_addr");
-            Assert.Equal(new object[] { "", @"D:\\cert\\kb02" }, dt.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "", @"D:\cert\kb02" }, dt.Rows[0].ItemArray);
             Assert.Equal(new object[] { "AABBCCDDEEFF", @"C:\other" }, dt.Rows[1].ItemArray);
-            App.Wait(() => Cell(f, "kb02", "cert_path") == @"D:\\cert\\kb02");
+            App.Wait(() => Cell(f, "kb02", "cert_path") == @"D:\cert\kb02");
         }
 
         [Fact]
@@ -286,15 +286,15 @@ namespace NewInsManager.Tests
             {
                 list.SetItemChecked(1, true);
                 list.SetItemChecked(3, true);
-                App.Find<TextBox>(d, "txtCertPath").Text = "E:/npki";
+                App.Find<TextBox>(d, "txtCertPath").Text = @"E:\npki";
             });
             App.Click(d, "btn저장", post: true);
             Assert.Equal(변경됨, App.Message());
             Closed(d);
 
-            Assert.Equal(new object[] { "kb01:E:/npki", "kb02:C:\\other", "sh01:E:/npki", "sh01:E:/npki" },
+            Assert.Equal(new object[] { @"kb01:E:\npki", @"kb02:C:\other", @"sh01:E:\npki", @"sh01:E:\npki" },
                 App.Sql("select online_info_id || ':' || cert_path from gonline_cert order by 1").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
-            App.Wait(() => Cell(f, "sh01", "cert_path") == "E:/npki");
+            App.Wait(() => Cell(f, "sh01", "cert_path") == @"E:\npki");
         }
 
         [Fact]

@@ -1878,8 +1878,6 @@ namespace NewInsManager.RENSANEX.Database
 
                 string szSql = string.Empty;
 
-                szCertPath = szCertPath.Replace("\\", "\\\\").Replace("\\\\\\\\", "\\\\");
-
                 if (M_DB.DbType == DatabaseManager.DatabaseType.POSTGRE)
                 {
                     szSql = string.Format(
@@ -1962,8 +1960,6 @@ namespace NewInsManager.RENSANEX.Database
             {
                 return -1;
             }
-
-            szCertPath = szCertPath.Replace("\\", "\\\\").Replace("\\\\\\\\", "\\\\");
 
             // 와일드카드
             string szWhere = string.Empty;
