@@ -36,7 +36,7 @@ namespace NewInsManager
             mnuLog.Click += (sender, e) => ShowLog();
             mnuScreen.DropDownItems.Add(mnuLog);
             mnuScreen.DropDownItems.Add(new ToolStripSeparator());
-            mnuScreen.DropDownItems.Add("화면 닫기", null, (sender, e) => CloseCurrentScreen());
+            mnuScreen.DropDownItems.Add("화면 닫기", null, (sender, e) => CloseCurrentScreen()).Name = "mnuClose";
             mnuScreen.DropDownItems.Add("종료", null, (sender, e) => Close());
 
             ToolStripMenuItem mnuHelp = new ToolStripMenuItem("도움말");

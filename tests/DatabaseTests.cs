@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Runtime.Remoting;
@@ -8,6 +9,7 @@ using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Microsoft.Data.Sqlite;
 using NewInsManager.RENSANEX.Common.Data;
 using NewInsManager.RENSANEX.Common.Utility;
 using NewInsManager.RENSANEX.Database;
@@ -63,8 +65,10 @@ insert into gacct_tr_dd (acct_seq, tr_date, tr_date_seq, tr_time, tr_ipji_gbn, t
 insert into gsys_env_co values ('10001','old');", out nRows));
             dbm.Close();
 
+            int nTimeout = GConfigure.SQL_DB_COMMAND_TIMEOUT;
             try
             {
+                GConfigure.SQL_DB_COMMAND_TIMEOUT = 1;
                 Login(2, login => App.Find<TextBox>(login, "txt파일").Text = szFile);
                 App.Wait(() => GApplication.MainForm is MainForm && GApplication.MainForm.Visible);
                 Assert.True(GContainer.M_DB_SQL.SQLConnectionState);
@@ -97,9 +101,22 @@ insert into gsys_env_co values ('10001','old');", out nRows));
 
                 Assert.Equal(new[] { "new", "upd", "ins" },
                     new[] { "10001", "10002", "10003" }.Select(id => ServiceTests.Rows("기업별환경설정조회", "CONTRACT_ID", id).Rows[0][0].ToString()));
+
+                // 잠긴 파일은 설정한 SQL_DB_COMMAND_TIMEOUT(1초) 동안만 기다린다. (드라이버 기본값은 30초)
+                using (var locker = new SqliteConnection("Data Source=" + szFile))
+                {
+                    locker.Open();
+                    new SqliteCommand("BEGIN EXCLUSIVE", locker).ExecuteNonQuery();
+                    DataSet ds;
+                    Stopwatch watch = Stopwatch.StartNew();
+                    Assert.Equal(-4, App.Service("기업별환경설정조회", ServiceTests.Od("CONTRACT_ID", "10001"), out ds));
+                    Assert.InRange(watch.Elapsed.TotalSeconds, 1, 10);
+                    Assert.Contains("locked", GContainer.M_DB_SQL.LastErrorMessage);
+                }
             }
             finally
             {
+                GConfigure.SQL_DB_COMMAND_TIMEOUT = nTimeout;
                 RestorePostgre();
             }
         }

@@ -73,6 +73,18 @@ namespace NewInsManager.Tests
         }
 
         [Fact]
+        public void 화면_닫기로_가운데_탭을_닫으면_선택된_탭의_화면이_보인다()
+        {
+            MainForm main = App.Main();
+            foreach (int code in new[] { 2000, 2100, 2200 }) { App.Open<Form>(code); }
+            App.Open<Form>(2100);
+
+            App.Ui(() => App.MenuItem(main, "mnuClose").PerformClick());
+            App.Wait(() => App.Ui(() => !GApplication.MDIControl.TabPages.ContainsKey("F2100")));
+            Assert.True(App.Ui(() => GApplication.MDIControl.SelectedTab.Visible && GApplication.MDIControl.SelectedTab.Controls[0].Visible));
+        }
+
+        [Fact]
         public void 도움말_메뉴는_업데이트_내역을_보인다()
         {
             MainForm main = App.Main();

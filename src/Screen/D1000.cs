@@ -155,6 +155,7 @@ namespace NewInsManager.Screen
                     dbm = GContainer.M_DB_MS;
                     dbm.ConnectionString = GConfigure.MS_DB_CONNECTION_STRING;
                     dbm.Service.DatabaseName = GConfigure.MS_DB_DATABASE_NAME;
+                    dbm.CommandTimeout = GConfigure.MS_DB_COMMAND_TIMEOUT;
                     break;
                 case DatabaseManager.DatabaseType.SQLITE:
                     GConfigure.SQL_DB_FILENAME = txt파일.Text.Trim();
@@ -163,6 +164,7 @@ namespace NewInsManager.Screen
                     // 없는 파일은 새로 만들지 않고 오류로 본다.
                     dbm.ConnectionString = "Data Source=" + GConfigure.SQL_DB_FILENAME + ";Mode=ReadWrite;";
                     dbm.Service.DatabaseName = GConfigure.SQL_DB_DATABASE_NAME;
+                    dbm.CommandTimeout = GConfigure.SQL_DB_COMMAND_TIMEOUT;
                     break;
                 default:
                     GConfigure.PG_DB_SERVER_IP = txt서버.Text.Trim();
@@ -174,6 +176,7 @@ namespace NewInsManager.Screen
                     dbm.ConnectionString = GConfigure.PG_DB_CONNECTION_STRING
                         + "Timeout=" + GConfigure.PG_DB_CONNECT_TIMEOUT + ";Command Timeout=" + GConfigure.PG_DB_COMMAND_TIMEOUT + ";";
                     dbm.Service.DatabaseName = GConfigure.PG_DB_DATABASE_NAME;
+                    dbm.CommandTimeout = GConfigure.PG_DB_COMMAND_TIMEOUT;
                     break;
             }
             dbm.DbType = SelectedDbType;

@@ -35,6 +35,7 @@ namespace NewInsManager.RENSANEX.Database
         {
             DbType = DatabaseType.POSTGRE;
             UsePermanentConnection = true;
+            CommandTimeout = 30; // ADO.NET 기본값
             Service = new DatabaseService();
             Service.M_DB = this;
         }
@@ -48,6 +49,11 @@ namespace NewInsManager.RENSANEX.Database
         /// true 이면 Connect 한 연결을 Close 까지 유지한다. false 이면 실행할 때마다 연결한다.
         /// </summary>
         public bool UsePermanentConnection { get; set; }
+
+        /// <summary>
+        /// SQL 실행 제한 시간(초)
+        /// </summary>
+        public int CommandTimeout { get; set; }
 
         /// <summary>
         /// 이 관리자를 사용하는 데이터베이스 서비스
@@ -175,6 +181,7 @@ namespace NewInsManager.RENSANEX.Database
                     using (DbCommand cmd = conn.CreateCommand())
                     {
                         cmd.CommandText = szQuery;
+                        cmd.CommandTimeout = CommandTimeout;
                         using (DbDataReader reader = cmd.ExecuteReader())
                         {
                             DataSet dsResult = string.IsNullOrEmpty(szDataSetName) ? new DataSet() : new DataSet(szDataSetName);
@@ -213,6 +220,7 @@ namespace NewInsManager.RENSANEX.Database
                     conn = OpenConnection(out bTemporary);
                     DbCommand cmd = conn.CreateCommand();
                     cmd.CommandText = szQuery;
+                    cmd.CommandTimeout = CommandTimeout;
                     reader = cmd.ExecuteReader(bTemporary ? CommandBehavior.CloseConnection : CommandBehavior.Default);
                     return 0;
                 }
@@ -308,6 +316,7 @@ namespace NewInsManager.RENSANEX.Database
                         {
                             cmd.Transaction = tran;
                             cmd.CommandText = szQuery;
+                            cmd.CommandTimeout = CommandTimeout;
                             if (dicParam != null)
                             {
                                 foreach (KeyValuePair<string, object> kvp in dicParam)
