@@ -164,6 +164,28 @@ namespace NewInsManager.Tests
         }
 
         [Fact]
+        public void 키가_없는_테이블은_바꿀_컬럼의_옛_값으로_행을_찾아_바꾸고_되돌린다()
+        {
+            App.Sql("DELETE FROM gmanual_acct; DELETE FROM gacct");
+            App.Sql("INSERT INTO gmanual_acct VALUES ('111-01'), ('111-02'); INSERT INTO gacct (acct_seq, acct_nb) VALUES (1, '222-01')");
+            F3400 f = Open();
+            Choose(f, "X", "1", false, true, "GMANUAL_ACCT", "GACCT");
+            string szText = RunMigration(f, "btn쿼리보기");
+            Assert.Equal(2, Count(szText, "UPDATE GMANUAL_ACCT SET"));
+            Assert.Matches("ACCT_NB = '" + Regex.Escape(_cp.EncryptString("111-02", "1")) + @"'\s*WHERE ACCT_NB = '111-02'", szText);
+            Assert.Contains("WHERE ACCT_SEQ = '1'", szText);
+
+            App.Ui(() => App.Find<TextBox>(f, "txt쿼리1").Text = "");
+            Assert.Contains("--GMANUAL_ACCT 변환 완료", RunMigration(f, "btnCryptChange"));
+            Assert.Equal(new[] { "111-01", "111-02" }, App.Sql("SELECT acct_nb FROM gmanual_acct").Rows.Cast<DataRow>().Select(r => _cp.DecryptString((string)r[0], "1")).OrderBy(v => v));
+            Assert.Equal("222-01", _cp.DecryptString((string)App.Sql("SELECT acct_nb FROM gacct").Rows[0][0], "1"));
+
+            Choose(f, "1", "X", false, true, "GMANUAL_ACCT");
+            RunMigration(f, "btnCryptChange");
+            Assert.Equal(new[] { "111-01", "111-02" }, App.Sql("SELECT acct_nb FROM gmanual_acct ORDER BY 1").Rows.Cast<DataRow>().Select(r => r[0]));
+        }
+
+        [Fact]
         public void 적용은_암호화_설정을_GSYS_CONFIG에_저장한다()
         {
             App.Sql("DELETE FROM gsys_config");

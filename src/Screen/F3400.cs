@@ -95,7 +95,7 @@ namespace NewInsManager.Screen
             다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
             다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
             // This table has no key name or key columns, so it never gets a constraint drop or
-            // re-add. Its generated updates also have no key values to place in the WHERE clause.
+            // re-add. Its generated updates match each row on the old value of its converted column.
             CryptTables.Add("GMANUAL_ACCT", new CryptTableInfo("GMANUAL_ACCT", 다국어컬럼정보));
 
             다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
@@ -905,9 +905,10 @@ namespace NewInsManager.Screen
                         {
                             od = new ObjectDictionary();
                             od["TableName"] = sTableName;
-                            // PrimaryKeys is sent as the table's key list. It is empty for tables
-                            // built with the two-argument CryptTableInfo constructor.
-                            od["PrimaryKeys"] = cryptTableInfo.PrimaryKeys;
+                            // PrimaryKeys is sent as the table's key list. Tables built with the
+                            // two-argument CryptTableInfo constructor have none, so their converted
+                            // columns are sent instead and each row is matched on its old values.
+                            od["PrimaryKeys"] = string.IsNullOrEmpty(cryptTableInfo.PrimaryKeys) ? sColumns : cryptTableInfo.PrimaryKeys;
                             od["ColumnNames"] = sColumns;
                             od["dataTable"] = dt;
 
