@@ -92,16 +92,22 @@ namespace NewInsManager.Screen
 
         protected void ShowWaitScreenThreadProc()
         {
+            ScreenWait waitScreen = null;
             try
             {
                 Application.OleRequired();
          
-                _waitScreen = new ScreenWait();
+                _waitScreen = waitScreen = new ScreenWait();
                 _waitScreen.ShowDialog();
             }
             catch(System.Exception ex)
             {
                 Trace.WriteLine(ex.ToString());
+            }
+            finally
+            {
+                // 끝난 스레드의 창에는 Invoke 가 돌아오지 않으므로 HideWaitScreen 이 그 창을 보지 않게 한다.
+                Interlocked.CompareExchange(ref _waitScreen, null, waitScreen);
             }
         }
 
