@@ -146,12 +146,15 @@ namespace NewInsManager.Tests.Support
         {
             Form box = null;
             Wait(() => (box = FindMessageBox()) != null);
-            return Ui(() =>
+            string message = Ui(() =>
             {
                 string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
                 box.DialogResult = answer;
                 return text;
             });
+            // 상자의 모달 루프가 끝나기 전에 다음 테스트가 메인 화면을 닫으면 Mono 는 프로그램을 끝내지 못한다.
+            Wait(() => !box.Visible);
+            return message;
         }
 
         /// <summary>
