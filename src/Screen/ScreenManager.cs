@@ -19,7 +19,6 @@ namespace NewInsManager.Screen
 
         protected static Assembly       _asmScreen          = null;
         protected static ScreenWait     _waitScreen         = null;
-        protected static Thread         _waitScreenThread   = null;
 
         public ScreenManager()
         {
@@ -30,17 +29,15 @@ namespace NewInsManager.Screen
         {
             try
             {
-                // Any earlier wait screen and its thread are torn down first, so at most one
-                // exists at a time.
+                // Any earlier wait screen is torn down first, so at most one exists at a time.
                 HideWaitScreen();
 
-                _waitScreenThread           = new Thread(new ThreadStart(ShowWaitScreenThreadProc));
-                _waitScreenThread.IsBackground = true;
-                // The wait dialog runs its own message loop on this thread and needs STA for
-                // WinForms and OLE. IsBackground lets the process exit even if the dialog is still
-                // open.
-                _waitScreenThread.SetApartmentState(ApartmentState.STA);
-                _waitScreenThread.Start();
+                // 대기 화면은 화면을 여는 스레드에서 모달 없이 띄우고 한 번 그린다. 자기 스레드의 ShowDialog 는
+                // Mono 에서 열린 모든 창을 사용 안 함으로 두었다가, 그 루프가 Interrupt 나 스레드 사이의 X 이벤트
+                // 처리 예외로 끝나면 되살리지 않아 화면이 닫히지도 눌리지도 않았다.
+                _waitScreen = new ScreenWait();
+                _waitScreen.Show();
+                _waitScreen.Update();
             }
             catch (System.Exception ex)
             {
@@ -52,18 +49,14 @@ namespace NewInsManager.Screen
         {
             try
             {
-                // The short pause gives a just-started wait thread a chance to assign _waitScreen
-                // before it is read here.
-                Thread.Sleep(50);
-    
                 // The field is cleared before Exit so a second caller does not close the same form
                 // twice.
                 ScreenWait wfBack   = _waitScreen;
                 _waitScreen         = null;
                 if(wfBack != null)
                 {
-                    // The form belongs to the wait thread, so closing it from another thread must
-                    // go through Invoke.
+                    // The form belongs to the thread that opened it, so closing it from another
+                    // thread must go through Invoke.
                     if(wfBack.InvokeRequired)
                     {
                         CloseWaitScreen cws = new CloseWaitScreen(wfBack.Exit);
@@ -74,40 +67,10 @@ namespace NewInsManager.Screen
                         wfBack.Exit();
                     }
                 }
-
-                if(_waitScreenThread != null && _waitScreenThread.IsAlive)
-                {
-                    // Interrupt and a 10 ms Join do not wait for the thread to finish; the field
-                    // is dropped either way.
-                    _waitScreenThread.Interrupt();
-                    _waitScreenThread.Join(10);
-                    _waitScreenThread = null;
-                }
             }
             catch (System.Exception ex)
             {
                 Trace.WriteLine(ex.ToString());
-            }
-        }
-
-        protected void ShowWaitScreenThreadProc()
-        {
-            ScreenWait waitScreen = null;
-            try
-            {
-                Application.OleRequired();
-         
-                _waitScreen = waitScreen = new ScreenWait();
-                _waitScreen.ShowDialog();
-            }
-            catch(System.Exception ex)
-            {
-                Trace.WriteLine(ex.ToString());
-            }
-            finally
-            {
-                // 끝난 스레드의 창에는 Invoke 가 돌아오지 않으므로 HideWaitScreen 이 그 창을 보지 않게 한다.
-                Interlocked.CompareExchange(ref _waitScreen, null, waitScreen);
             }
         }
 
