@@ -215,21 +215,20 @@ insert into gsys_env_co values ('10001','old');", out nRows));
             Assert.StartsWith("데이터베이스 연결 중 오류가 발생했습니다.", GDBManage.LastErrorMessage);
         }
 
-        private static string _szRemoteBase;
-
         /// <summary>
         /// 원격 라이브러리 대체 구현을 127.0.0.1 의 TCP 채널로 서비스한다. (RemoteDBO: 관리자, RemoteDBC: 컨트롤러)
+        /// 테스트가 끝나면 채널을 내린다. 남은 채널은 자기 포트에 붙은 연결을 읽는 스레드를 남겨 mono 가 끝나지 않았다.
         /// </summary>
-        private static string RemoteBase()
+        private static TcpChannel RemoteChannel(out string szRemoteBase)
         {
-            if (_szRemoteBase != null) { return _szRemoteBase; }
             var props = new Hashtable { { "name", "tcp-test" }, { "port", 0 }, { "bindTo", "127.0.0.1" }, { "machineName", "127.0.0.1" } };
             var channel = new TcpChannel(props, null, null);
             ChannelServices.RegisterChannel(channel, false);
             RemotingConfiguration.RegisterWellKnownServiceType(typeof(RemoteManager), "RemoteDBO", WellKnownObjectMode.Singleton);
             RemotingConfiguration.RegisterWellKnownServiceType(typeof(global::RENSANEX.Database.Management.DatabaseController), "RemoteDBC", WellKnownObjectMode.Singleton);
             string szUrl = channel.GetUrlsForUri("RemoteDBO")[0];
-            return _szRemoteBase = szUrl.Substring(0, szUrl.Length - "RemoteDBO".Length);
+            szRemoteBase = szUrl.Substring(0, szUrl.Length - "RemoteDBO".Length);
+            return channel;
         }
 
         [Fact]
@@ -239,15 +238,24 @@ insert into gsys_env_co values ('10001','old');", out nRows));
             RemoteManager rdbm;
             DataSet ds;
             int nRows;
-            Assert.True(GDBManage.ODBCTestConnection(RemoteBase() + "RemoteDBO", OdbcDsn(), "insuser", "", out rdbm), GDBManage.LastErrorMessage);
-            Assert.True(RemotingServices.IsTransparentProxy(rdbm));
-            Assert.Equal(0, GDBManage.ODBCExecuteReader(rdbm, "select message from glog order by 1", out ds));
-            Assert.Equal(new[] { "a", "b" }, ServiceTests.Col(ds.Tables[0], "message"));
+            string szRemoteBase;
+            TcpChannel channel = RemoteChannel(out szRemoteBase);
+            try
+            {
+                Assert.True(GDBManage.ODBCTestConnection(szRemoteBase + "RemoteDBO", OdbcDsn(), "insuser", "", out rdbm), GDBManage.LastErrorMessage);
+                Assert.True(RemotingServices.IsTransparentProxy(rdbm));
+                Assert.Equal(0, GDBManage.ODBCExecuteReader(rdbm, "select message from glog order by 1", out ds));
+                Assert.Equal(new[] { "a", "b" }, ServiceTests.Col(ds.Tables[0], "message"));
 
-            Assert.True(GDBManage.ODBCTestConnection(RemoteBase() + "RemoteDBC", OdbcDsn(), "insuser", "", out rdbm), GDBManage.LastErrorMessage);
-            Assert.Equal(0, GDBManage.ODBCExecuteNonQuery(rdbm, "delete from glog", out nRows));
-            Assert.Equal(2, nRows);
-            Assert.False(GDBManage.ODBCTestConnection(RemoteBase() + "RemoteDBO", "no_such_dsn", "insuser", "", out rdbm));
+                Assert.True(GDBManage.ODBCTestConnection(szRemoteBase + "RemoteDBC", OdbcDsn(), "insuser", "", out rdbm), GDBManage.LastErrorMessage);
+                Assert.Equal(0, GDBManage.ODBCExecuteNonQuery(rdbm, "delete from glog", out nRows));
+                Assert.Equal(2, nRows);
+                Assert.False(GDBManage.ODBCTestConnection(szRemoteBase + "RemoteDBO", "no_such_dsn", "insuser", "", out rdbm));
+            }
+            finally
+            {
+                ChannelServices.UnregisterChannel(channel);
+            }
         }
         #endregion
 
