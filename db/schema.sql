@@ -1,7 +1,5 @@
 -- NewInsManager PostgreSQL schema (database insidebankdb, owner insuser); load into an empty database.
 
-CREATE CAST (integer AS text) WITH INOUT AS IMPLICIT;
-
 create table gbank_type (
     bank_type_id    varchar(2)   not null,
     bank_type_nm    varchar(100),

@@ -94,8 +94,8 @@ namespace NewInsManager
 
             try
             {
-                userKey = userKey.OpenSubKey("Software\\BelbevexBank\\InsideBankNew", true);
-                localMachineKey = localMachineKey.OpenSubKey("Software\\BelbevexBank\\InsideBankNew", true);
+                userKey = userKey.OpenSubKey("Software\\BelbevexBank\\InsideBankNew");
+                localMachineKey = localMachineKey.OpenSubKey("Software\\BelbevexBank\\InsideBankNew");
 
                 if (userKey != null && userKey.GetValue(sbZdirKey) != null)
                 {
@@ -110,6 +110,11 @@ namespace NewInsManager
             catch (Exception ex)
             {
                 Trace.WriteLine(ex.Message);
+            }
+            finally
+            {
+                userKey?.Close();
+                localMachineKey?.Close();
             }
 
             return "";

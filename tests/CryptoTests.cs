@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Text;
+using NewInsManager.RENSANEX.Crypto;
 using NewInsManager.RENSANEX.Cypto.Interface;
 using Xunit;
 
@@ -24,6 +27,20 @@ namespace NewInsManager.Tests
                     Assert.Equal(szPlain, cp.DecryptString(szCipher, szMode));
                     Assert.True(setCipher.Add(szCipher), "방식 " + szMode + " 의 암호문이 다른 방식과 같습니다.");
                 }
+            }
+        }
+
+        [Fact]
+        public void InitializeB_는_IV_가_없으면_Initialize_와_같은_공백_IV_로_암복호화한다()
+        {
+            foreach (var engine in new[] { (BCCrypto.Engine.Seed, "0123456789abcdef"), (BCCrypto.Engine.Aes256, "0123456789abcdef0123456789abcdef") })
+            {
+                BCCrypto bcKey = new BCCrypto(), bcBase64 = new BCCrypto();
+                bcKey.Initialize(engine.Item1, engine.Item2);
+                bcBase64.InitializeB(engine.Item1, Convert.ToBase64String(Encoding.UTF8.GetBytes(engine.Item2)));
+                string szCipher = bcBase64.EncryptString("홍길동 1234");
+                Assert.Equal(bcKey.EncryptString("홍길동 1234"), szCipher);
+                Assert.Equal("홍길동 1234", bcBase64.DecryptString(szCipher));
             }
         }
     }

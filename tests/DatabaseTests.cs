@@ -7,7 +7,6 @@ using System.Linq;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Microsoft.Data.Sqlite;
 using NewInsManager.RENSANEX.Common.Data;
@@ -53,11 +52,11 @@ namespace NewInsManager.Tests
         [Fact]
         public void SQLite_로그인하면_서비스와_ExcuteSQLiteInsertUpdate_가_SQLite_파일에서_실행된다()
         {
-            // 스키마는 db/schema.sql 에서 PostgreSQL 전용 CREATE CAST 만 빼고 그대로 쓴다.
+            // 스키마는 db/schema.sql 을 그대로 쓴다.
             string szFile = Path.Combine(_szRoot, "tests", "bin", "insidebank.db");
             File.Delete(szFile);
             var dbm = new DatabaseManager { DbType = DatabaseManager.DatabaseType.SQLITE, ConnectionString = "Data Source=" + szFile };
-            string szDdl = Regex.Replace(File.ReadAllText(Path.Combine(_szRoot, "db", "schema.sql")), @"(?im)^CREATE CAST .*$", "");
+            string szDdl = File.ReadAllText(Path.Combine(_szRoot, "db", "schema.sql"));
             int nRows;
             Assert.True(0 == dbm.ExecuteNonQuery(szDdl, out nRows), dbm.LastErrorMessage);
             Assert.Equal(0, dbm.ExecuteNonQuery(@"insert into gacct (acct_seq, acct_type_id, acct_nb) values (1,'01','111');
@@ -88,6 +87,10 @@ insert into gsys_env_co values ('10001','old');", out nRows));
                 Assert.Equal(0, App.Ui(() => GDBService.M_DBS.ExcuteSQLiteInsertUpdate(dtData, "gsys_env_co", null, new[] { "contract_id" }, out nRows)));
                 Assert.Equal(2, nRows);
 
+                // 추가 매핑 없이 갱신 컬럼만: 추가는 모든 컬럼, 갱신은 config_info 만
+                dtData.Rows[0]["config_info"] = "new2";
+                Assert.Equal(0, App.Ui(() => GDBService.M_DBS.ExcuteSQLiteInsertUpdate(dtData, "gsys_env_co", null, ServiceTests.Od("config_info", "config_info"), new[] { "contract_id" }, out nRows)));
+
                 // 컬럼 이름을 바꿔 넣는 겹침: 추가는 두 컬럼, 갱신은 config_info 만
                 var dtMap = new DataTable();
                 dtMap.Columns.Add("id");
@@ -99,7 +102,7 @@ insert into gsys_env_co values ('10001','old');", out nRows));
                 Assert.Equal(0, App.Ui(() => GDBService.M_DBS.ExcuteSQLiteInsertUpdate(dtMap, "gsys_env_co", odInsert, odUpdate, new[] { "contract_id" }, out nRows)));
                 Assert.Equal(2, nRows);
 
-                Assert.Equal(new[] { "new", "upd", "ins" },
+                Assert.Equal(new[] { "new2", "upd", "ins" },
                     new[] { "10001", "10002", "10003" }.Select(id => ServiceTests.Rows("기업별환경설정조회", "CONTRACT_ID", id).Rows[0][0].ToString()));
 
                 // 잠긴 파일은 설정한 SQL_DB_COMMAND_TIMEOUT(1초) 동안만 기다린다. (드라이버 기본값은 30초)

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using DRADEREX.Common.Application;
 using NewInsManager;
 using NewInsManager.RENSANEX.Global;
 using NewInsManager.Screen;
@@ -23,6 +24,23 @@ namespace NewInsManager.Tests
             App.Wait(() => GApplication.MainForm is MainForm && GApplication.MainForm.Visible);
             Assert.Equal("NewInsManager Ver " + GVersion.AppVersion, App.Ui(() => GApplication.MainForm.Text));
             Assert.True(GContainer.M_DB_PG.PGConnectionState);
+        }
+
+        [Fact]
+        public void 서비스_설정변경여부는_쓴_값을_SERVICE_절에서_읽고_WINSERVICE_값은_그대로다()
+        {
+            App.Main();
+            string szOld = InsConfigure.Service_ConfigChangeNy, szWin = InsConfigure.WinService_ConfigChangeNy;
+            try
+            {
+                InsConfigure.Service_ConfigChangeNy = szOld == "Y" ? "N" : "Y";
+                Assert.NotEqual(szOld, InsConfigure.Service_ConfigChangeNy);
+                Assert.Equal(szWin, InsConfigure.WinService_ConfigChangeNy);
+            }
+            finally
+            {
+                InsConfigure.Service_ConfigChangeNy = szOld;
+            }
         }
 
         [Fact]

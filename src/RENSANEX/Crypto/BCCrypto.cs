@@ -57,7 +57,8 @@ namespace NewInsManager.RENSANEX.Crypto
 
         public void InitializeB(BCCrypto.Engine cipherEngine, string sKey)
         {
-            this.InitializeB(cipherEngine, sKey, string.Empty);
+            // IV 가 없으면 Initialize 와 같이 공백 16자
+            this.InitializeB(cipherEngine, sKey, Convert.ToBase64String(this.InternalSetKey(string.Empty, 16)));
         }
 
         public void InitializeB(BCCrypto.Engine cipherEngine, string sKey, string sIv)

@@ -170,6 +170,16 @@ namespace NewInsManager.RENSANEX.Database
 
         public int ExecuteReader(string szQuery, string szDataSetName, out DataSet ds)
         {
+            return ExecuteReader(szQuery, szDataSetName, null, out ds);
+        }
+
+        public int ExecuteReader(string szQuery, Dictionary<string, object> dicParam, out DataSet ds)
+        {
+            return ExecuteReader(szQuery, string.Empty, dicParam, out ds);
+        }
+
+        private int ExecuteReader(string szQuery, string szDataSetName, Dictionary<string, object> dicParam, out DataSet ds)
+        {
             ds = null;
             lock (_lock)
             {
@@ -182,6 +192,7 @@ namespace NewInsManager.RENSANEX.Database
                     {
                         cmd.CommandText = szQuery;
                         cmd.CommandTimeout = CommandTimeout;
+                        AddParameters(cmd, dicParam);
                         using (DbDataReader reader = cmd.ExecuteReader())
                         {
                             DataSet dsResult = string.IsNullOrEmpty(szDataSetName) ? new DataSet() : new DataSet(szDataSetName);
@@ -229,6 +240,19 @@ namespace NewInsManager.RENSANEX.Database
                     if (bTemporary && conn != null) { conn.Dispose(); }
                     return SetError("조회 중 오류가 발생했습니다.", ex);
                 }
+            }
+        }
+
+        private static void AddParameters(DbCommand cmd, Dictionary<string, object> dicParam)
+        {
+            if (dicParam == null) { return; }
+
+            foreach (KeyValuePair<string, object> kvp in dicParam)
+            {
+                DbParameter param = cmd.CreateParameter();
+                param.ParameterName = kvp.Key;
+                param.Value = kvp.Value ?? DBNull.Value;
+                cmd.Parameters.Add(param);
             }
         }
 
@@ -317,16 +341,7 @@ namespace NewInsManager.RENSANEX.Database
                             cmd.Transaction = tran;
                             cmd.CommandText = szQuery;
                             cmd.CommandTimeout = CommandTimeout;
-                            if (dicParam != null)
-                            {
-                                foreach (KeyValuePair<string, object> kvp in dicParam)
-                                {
-                                    DbParameter param = cmd.CreateParameter();
-                                    param.ParameterName = kvp.Key;
-                                    param.Value = kvp.Value ?? DBNull.Value;
-                                    cmd.Parameters.Add(param);
-                                }
-                            }
+                            AddParameters(cmd, dicParam);
                             nRows += cmd.ExecuteNonQuery();
                         }
                     }

@@ -214,6 +214,10 @@ namespace NewInsManager.RENSANEX.Database
         }
         public int ExecuteReader(string szQuery, out DataSet ds)
         {
+            return ExecuteReader(szQuery, null, out ds);
+        }
+        public int ExecuteReader(string szQuery, Dictionary<string, object> dicParam, out DataSet ds)
+        {
             if (M_DB.DbType == DatabaseManager.DatabaseType.SQLITE)
             {
                 szQuery = ToSQLiteFunction(szQuery);
@@ -223,7 +227,7 @@ namespace NewInsManager.RENSANEX.Database
                 szQuery = ToPostgresqlFunction(szQuery);
             }
 
-            int ret = M_DB.ExecuteReader(szQuery, out ds);
+            int ret = M_DB.ExecuteReader(szQuery, dicParam, out ds);
             if (ret != 0)
             {
                 _szLastErrorMessage = M_DB.LastErrorMessage;
@@ -588,7 +592,7 @@ namespace NewInsManager.RENSANEX.Database
                 foreach (string szKey in odUpdateColMap.Keys)
                 {
                     szColName = odUpdateColMap[szKey, szKey].ToString();
-                    if (!odInsertColMap.ContainsKey(szKey))
+                    if (odInsertColMap == null || !odInsertColMap.ContainsKey(szKey))
                     {
                         DataHelper.DataTable_RenameColumn(dtTable, szKey, szColName);
                     }
@@ -2075,6 +2079,7 @@ namespace NewInsManager.RENSANEX.Database
                 return -1;
             }
 
+            Dictionary<string, object> dicParam = new Dictionary<string, object>();
             string szSortOrder = GetParamString(odParams, "sort_order");
             if (string.IsNullOrEmpty(szSortOrder))
             {
@@ -2082,7 +2087,8 @@ namespace NewInsManager.RENSANEX.Database
             }
             else
             {
-                szSortOrder = "sort_order = " + szSortOrder;
+                dicParam.Add("@sort_order", szSortOrder);
+                szSortOrder = "sort_order = CAST(@sort_order AS INTEGER)";
             }
 
             // Escape Chars
@@ -2101,7 +2107,7 @@ namespace NewInsManager.RENSANEX.Database
                 Trace.WriteLine("szQuery:" + szSql);
                 Trace.WriteLine("------------------------------------------------------------------");
                 
-                int ret = ExecuteNonQuery(szSql, out nRows);
+                int ret = ExecuteNonQuery(szSql, dicParam, out nRows);
                 if (ret != 0)
                 {
                     return -90;
@@ -2210,9 +2216,12 @@ namespace NewInsManager.RENSANEX.Database
             string szTrDateFrom = GetParamString(odParams, "tr_date_from");
             string szTrDateTo = GetParamString(odParams, "tr_date_to");
             string szSubWhere = string.Empty;
+            Dictionary<string, object> dicParam = new Dictionary<string, object>();
                 if (!string.IsNullOrEmpty(szTrDateFrom) && !string.IsNullOrEmpty(szTrDateTo))
                 {
-                    szSubWhere = "and tr_date between " + szTrDateFrom + " and " + szTrDateTo;
+                    szSubWhere = "and tr_date between @tr_date_from and @tr_date_to";
+                    dicParam.Add("@tr_date_from", szTrDateFrom);
+                    dicParam.Add("@tr_date_to", szTrDateTo);
                 }
                 szQuery = string.Format
                  (@"   
@@ -2237,7 +2246,7 @@ namespace NewInsManager.RENSANEX.Database
                 Trace.WriteLine("szQuery:" + szQuery);
                 Trace.WriteLine("------------------------------------------------------------------");
 
-                if (ExecuteReader(szQuery, out ds) != 0)
+                if (ExecuteReader(szQuery, dicParam, out ds) != 0)
                 {
                     return -90;
                 }
@@ -2491,8 +2500,10 @@ namespace NewInsManager.RENSANEX.Database
 		        WHERE
                     upmu_cd = 'SWIFT_MT940_거래내역_메세지순번'
 	                AND contract_id = '{1}'
-                    AND seq = {2}
-                ", szSearchQuery, szContractId.Replace("'", "''"), szSeq);
+                    AND seq = CAST(@seq AS NUMERIC)
+                ", szSearchQuery, szContractId.Replace("'", "''"));
+            Dictionary<string, object> dicParam = new Dictionary<string, object>();
+            dicParam.Add("@seq", szSeq);
 
                 Trace.WriteLine("------------------------------------------------------------------");
                 Trace.WriteLine("szQuery:" + szQuery);
@@ -2500,7 +2511,7 @@ namespace NewInsManager.RENSANEX.Database
 
                 int ret = -1;
 
-                if (ExecuteNonQuery(szQuery, out ret) != 0)
+                if (ExecuteNonQuery(szQuery, dicParam, out ret) != 0)
                 {
                     return -90;
                 }

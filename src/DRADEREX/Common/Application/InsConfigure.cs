@@ -106,7 +106,7 @@ namespace DRADEREX.Common.Application
                 mark = "\\Service";
             }
 
-            int idx = _AppDirectory.LastIndexOf(mark);
+            int idx = mark.Length == 0 ? _AppDirectory.Length : _AppDirectory.LastIndexOf(mark);
             _InsideBankDirectory = _AppDirectory.Substring(0, idx);
 
             // The configuration file sits under the install root, not under the executable's
@@ -586,13 +586,12 @@ namespace DRADEREX.Common.Application
         {
             get
             {
-                // A missing entry gives "5", and an empty stored entry gives "10". The setter
-                // writes "5" for empty input.
+                // A missing or empty entry gives "5", as the setter writes "5" for empty input.
                 var result = _profile.GetValue(InsConfigure._SectionWinService, "CheckTimeSW", "5");
 
                 if (!string.IsNullOrEmpty(result)) return result;
 
-                return "10";
+                return "5";
             }
             set
             {
@@ -791,10 +790,8 @@ namespace DRADEREX.Common.Application
         /// </summary>
         public static string Service_ConfigChangeNy
         {
-            // The getter reads the SERVICE section. The setter writes the WINSERVICE key that
-            // WinService_ConfigChangeNy also uses.
             get { return _profile.GetValue(InsConfigure._SectionService, "ConfigChangeNy", "N"); }
-            set { _profile.SetValue(InsConfigure._SectionWinService, "ConfigChangeNy", value); }
+            set { _profile.SetValue(InsConfigure._SectionService, "ConfigChangeNy", value); }
         }
 
         /// <summary>

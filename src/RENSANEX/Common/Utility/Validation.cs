@@ -91,7 +91,7 @@ namespace NewInsManager.RENSANEX.Common.Utility
 		public static bool IsDecimal(string szIn)
 		{
 			// Every part is optional, so an empty string or a lone sign matches.
-			return Regex.IsMatch(szIn, @"^[+-]?[0-9]*[.]*[0-9]*$");
+			return Regex.IsMatch(szIn, @"^[+-]?[0-9]*[.]?[0-9]*$");
 		}
 
 		/// <summary>
@@ -184,7 +184,7 @@ namespace NewInsManager.RENSANEX.Common.Utility
 		/// <returns>true:검증성공, false:검증실패</returns>
 		public static bool IsValidIPv4(string szIn)
 		{
-			return Regex.IsMatch(szIn, @"^[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}$");
+			return Regex.IsMatch(szIn, @"^[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}$");
 		}
 		/// <summary>
 		/// DateTime 변환 가능 검증
@@ -493,8 +493,8 @@ namespace NewInsManager.RENSANEX.Common.Utility
 				if (!(string.IsNullOrEmpty(szRegexMatch)))
 				{
 					// The pattern is used as given, so it is unanchored unless it contains ^ or $.
-					// Multiline lets ^ and $ match at every line break.
-					_regexMatch = new Regex(szRegexMatch, RegexOptions.Multiline);
+					// ^ and $ match at the start and end of the whole value, not at each line.
+					_regexMatch = new Regex(szRegexMatch);
 				}
 			}
 
@@ -587,11 +587,12 @@ namespace NewInsManager.RENSANEX.Common.Utility
 		public static bool VerifyCoRegNb(string szCoRegNb, bool IsPersonal)
 		{
 			int nMonth = 0;
+
+			// Input shorter than five characters, or with a non-number at the 4th and 5th, fails.
+			if (szCoRegNb.Length < 5 || !int.TryParse(szCoRegNb.Substring(3, 2), out nMonth)) return false;
 	
 			if (IsPersonal)
 			{
-				// Reads the 4th and 5th characters without checking the length first. Input
-				// shorter than five characters throws, and so does input with a non-digit there.
 				nMonth = Convert.ToInt32(szCoRegNb.Substring(3, 2));
 				// Codes 00-79, 80, 89 and 90-99 pass when IsPersonal is true, so only 81-88 fail.
 				if((nMonth >= 0 && nMonth <= 79) || (nMonth >= 90 && nMonth <= 99) || (nMonth == 89) || (nMonth == 80) )
