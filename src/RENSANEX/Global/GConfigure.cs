@@ -1,6 +1,7 @@
 using NewInsManager.RENSANEX.Common.Profile;
 using NewInsManager.RENSANEX.Global;
 using System;
+using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 
@@ -117,12 +118,12 @@ namespace NewInsManager.RENSANEX.Global
         {
             get
             {
-                // Only the first interface from GetAllNetworkInterfaces is used. If the list is
-                // empty, the index throws IndexOutOfRangeException out of this getter.
+                // The first interface that is not loopback or tunnel and has a 12-character address
+                // is used. With none, tmpMac is null.
                 NetworkInterface[] networkCards = NetworkInterface.GetAllNetworkInterfaces();
-                string tmpMac = networkCards[0].GetPhysicalAddress().ToString();
-                // Only a 12-character address is reformatted. Any other length (empty, or a longer
-                // hardware address) leaves _MAC_addr as it was, so the getter returns the last
+                string tmpMac = networkCards.Where(nic => nic.NetworkInterfaceType != NetworkInterfaceType.Loopback && nic.NetworkInterfaceType != NetworkInterfaceType.Tunnel)
+                    .Select(nic => nic.GetPhysicalAddress().ToString()).FirstOrDefault(szMac => szMac.Length == 12);
+                // Without such an address _MAC_addr stays as it was, so the getter returns the last
                 // formatted or assigned value, initially String.Empty.
                 if (string.IsNullOrEmpty(tmpMac) == false && tmpMac.Length == 12)
                 {
