@@ -94,6 +94,18 @@ namespace NewInsManager.Tests
         }
 
         [Fact]
+        public void 로그삭제는_건수를_본_뒤_기간을_바꾸면_다시_조회해야_한다()
+        {
+            F2200 f = Open();
+            App.Click(f, "btn건수조회");
+            Assert.Equal("3 건", Count(f));
+            App.Ui(() => App.Find<DateTimePicker>(f, "dtpLogTo").Value = new DateTime(2024, 12, 5));
+            App.Click(f, "btn삭제", post: true);
+            Assert.Equal("삭제할 내역이 없습니다.", App.Message(DialogResult.No));
+            Assert.Equal(4, App.Sql("select * from glog").Rows.Count);
+        }
+
+        [Fact]
         public void 테이블삭제생성은_GLOG를_비운다()
         {
             F2200 f = Open();

@@ -183,6 +183,7 @@ namespace NewInsManager.Screen
             this.dtpLogTo.Name = "dtpLogTo";
             this.dtpLogTo.Size = new System.Drawing.Size(100, 21);
             this.dtpLogTo.TabIndex = 60;
+            this.dtpLogTo.ValueChanged += new System.EventHandler(this.cboContractId_SelectedIndexChanged);
             // 
             // dtpLogFrom
             // 
@@ -191,6 +192,7 @@ namespace NewInsManager.Screen
             this.dtpLogFrom.Name = "dtpLogFrom";
             this.dtpLogFrom.Size = new System.Drawing.Size(100, 21);
             this.dtpLogFrom.TabIndex = 59;
+            this.dtpLogFrom.ValueChanged += new System.EventHandler(this.cboContractId_SelectedIndexChanged);
             // 
             // btn조회
             // 

@@ -229,6 +229,7 @@ namespace NewInsManager.Screen
             catch (Exception ex)
             {
                 Trace.WriteLine(ex.ToString());
+                GApplication.MessageBoxStop("스케줄러로그조회 중 오류가 발생하였습니다.");
             }
         }
 
@@ -239,9 +240,9 @@ namespace NewInsManager.Screen
                 DataSet ds = new DataSet();
                 ObjectDictionary odParam = new ObjectDictionary();
 
-                // The filter is read again from the combo at delete time instead of from the last
-                // lookup; changing the combo clears the total, which makes the delete button
-                // require a new lookup.
+                // The filter is read again from the combo and the pickers at delete time instead of
+                // from the last lookup; changing any of them clears the total, which makes the
+                // delete button require a new lookup.
                 this._szContractID = cboContractId.SelectedValue.ToString();
                 odParam.Add("contract_id", _szContractID);
                 odParam.Add("start_date", dtpLogFrom.Text.Replace("-", ""));
@@ -258,6 +259,7 @@ namespace NewInsManager.Screen
             catch (Exception ex)
             {
                 Trace.WriteLine(ex.ToString());
+                GApplication.MessageBoxStop("스케줄러로그삭제 중 오류가 발생하였습니다.");
                 return -1;
             }
         }
@@ -286,7 +288,7 @@ namespace NewInsManager.Screen
 
             // The check compares the exact label text, so deletion is allowed only after a lookup
             // or count has set a non-zero total; the designer's initial padded text "   0 건   "
-            // does not match and lets this check pass.
+            // is already replaced by "0 건" when the constructor binds the combo and sets the dates.
             if (lb총건수.Text == "0 건")
             {
                 GApplication.MessageBoxStop("삭제할 내역이 없습니다.");
@@ -295,8 +297,8 @@ namespace NewInsManager.Screen
 
             if (DialogResult.Yes == GApplication.MessageBoxYn("조회기간 [" + dtpLogFrom.Value.ToString("yyyMMdd") + "~" + dtpLogTo.Value.ToString("yyyMMdd") + "]" + "\r\n총건수 : "+lb총건수.Text+"\r\n스케줄러 로그를 삭제하시겠습니까?"))
             {
-                // A negative result has already shown its own message or been traced, so only
-                // success is reported here.
+                // A negative result has already shown its own message, so only success is reported
+                // here.
                 if (DelSchLogList() >= 0)
                 {
                     GApplication.MessageBox("스케줄러로그 삭제를 완료하였습니다.");
@@ -414,6 +416,7 @@ namespace NewInsManager.Screen
             catch (Exception ex)
             {
                 Trace.WriteLine(ex.ToString());
+                GApplication.MessageBoxStop("스케줄러로그 건수조회 중 오류가 발생하였습니다.");
             }
         }
 
@@ -448,8 +451,8 @@ namespace NewInsManager.Screen
         }
 
         /// <summary>
-        /// A different company makes the shown list and total out of date, so both are cleared to
-        /// force a new lookup before deleting.
+        /// A different company or date range makes the shown list and total out of date, so both are
+        /// cleared to force a new lookup before deleting.
         /// </summary>
         private void cboContractId_SelectedIndexChanged(object sender, EventArgs e)
         {
