@@ -343,6 +343,7 @@ namespace NewInsManager.Screen
             catch (Exception ex)
             {
                 Trace.WriteLine(ex.ToString());
+                GApplication.MessageBoxStop("설정변경로그조회 중 오류가 발생하였습니다.");
             }
         }
 
@@ -490,6 +491,7 @@ namespace NewInsManager.Screen
             {
                 if (string.IsNullOrEmpty(this.xmlTemp))
                 {
+                    this._xmlRound = new XmlMemory();
                     this.setBtnView(false, false, "그리드");
                 }
                 else
@@ -722,11 +724,11 @@ namespace NewInsManager.Screen
             foreach (DataGridViewRow row in (IEnumerable)dataGridView.Rows)
             {
                 row.HeaderCell.Value = (object)string.Format("{0}", (object)(row.Index + 1));
-                if (index == 0)
-                    e.Value = (object)Formatter.Date(e.Value.ToString());
-                else if (index == 1)
-                    e.Value = (object)Formatter.Time(e.Value.ToString());
             }
+            if (index == 0)
+                e.Value = (object)Formatter.Date(e.Value.ToString());
+            else if (index == 1)
+                e.Value = (object)Formatter.Time(e.Value.ToString());
         }
 
         protected override void Dispose(bool disposing)
