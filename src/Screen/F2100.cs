@@ -328,6 +328,8 @@ namespace NewInsManager.Screen
                 }
             }
 
+            // A failed sequence lookup gives -1; its error is already in the status bar.
+            if (계좌번호 == "-1") return;
             해지계좌DataGrid.Rows.Add(true, 계좌일련번호, 계좌번호, 구분, 거래날짜, 거래금액, 거래후잔액, 거래점명, 적요, 내용, 계좌종류2);
             // Stored after the row is added so the next add can continue the sequence from it.
             Btn_stat = "추가";
@@ -420,11 +422,13 @@ namespace NewInsManager.Screen
                     {
                         GApplication.SetStatusText(this, "해지계좌등록 중 오류가 발생하였습니다.");
                         // Stops at the first failed row. Rows saved before it stay in the
-                        // database, and the grid is kept as it is.
+                        // database and have already left the grid, so a second save does not
+                        // insert them again.
                         return;
                     }
 
                     cnt += 1;
+                    해지계좌DataGrid.Rows.RemoveAt(i--);
                     GApplication.SetStatusText(this, "해지계좌등록 중입니다.");
                 }
             }
@@ -540,6 +544,7 @@ namespace NewInsManager.Screen
             txt내용.Text = "";
             tb해지Status.Text = "";
             해지계좌DataGrid.Rows.Clear();
+            Btn_stat = string.Empty;
         }
         public int 계좌_당일_일련번호(string 계좌일련번호, string 거래일자)
         {
