@@ -63,7 +63,8 @@ public class F2000 : FormScreenBase
       try
       {
         // Controls are null until InitializeComponent runs, so it must come first. Errors during
-        // construction are only traced. The screen still opens, and Load shows any later failures.
+        // construction are shown and traced. The screen still opens, and Load shows any later
+        // failures.
         InitializeComponent();
         InitCboContractId();
         InitGrid();
@@ -75,6 +76,7 @@ public class F2000 : FormScreenBase
       }
       catch (Exception ex)
       {
+        GApplication.MessageBoxStop(ex.Message);
         Trace.WriteLine(ex.Message);
       }
     }
@@ -247,6 +249,7 @@ public class F2000 : FormScreenBase
       }
       catch (Exception ex)
       {
+        GApplication.MessageBoxStop(ex.Message);
         Trace.WriteLine(ex.Message);
       }
     }
@@ -259,6 +262,7 @@ public class F2000 : FormScreenBase
       }
       catch (Exception ex)
       {
+        GApplication.MessageBoxStop(ex.Message);
         Trace.WriteLine(ex.Message);
       }
     }
@@ -315,9 +319,10 @@ public class F2000 : FormScreenBase
         // The grid is refreshed after the batch-change screen closes, whatever its result.
         UpdateOnlinInfoGridProc();
       }
-      catch (Exception)
+      catch (Exception ex)
       {
-
+        GApplication.MessageBoxStop(ex.Message);
+        Trace.WriteLine(ex.Message);
       }
     }
     #endregion
