@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -82,6 +83,16 @@ namespace NewInsManager.Tests
 
             File.AppendAllText(szPath, "셋째 줄 추가\r\n");
             App.Wait(() => tbx.Text == "첫 줄\r\n둘째 줄\r\n셋째 줄 추가\r\n");
+
+            // 파일이 없어져도 다시 읽기가 화면을 멈추지 않고, 다시 생기면 따라간다.
+            File.Delete(szPath);
+            Thread.Sleep(3500);
+            Stopwatch watch = Stopwatch.StartNew();
+            App.Ui(() => { });
+            double dSeconds = watch.Elapsed.TotalSeconds;
+            File.WriteAllText(szPath, "새 줄\r\n");
+            App.Wait(() => tbx.Text == "새 줄\r\n");
+            Assert.InRange(dSeconds, 0, 2);
             Close(dlg);
         }
 

@@ -147,16 +147,20 @@ namespace NewInsManager.Screen
         {
             String content = null;
 
-            // IOException, typically a file still locked by its writer, is retried up to 10 times
-            // at 1 second intervals, blocking the UI thread for up to about 10 seconds. After 10
-            // failures null is returned. Other exceptions are not caught.
+            // The file is opened sharing read and write, so a log still held open by its writer
+            // can be read. Any other IOException is retried up to 10 times at 1 second intervals,
+            // then null is returned. A missing file or folder is not retried: its exception goes
+            // to the caller, which would otherwise block the UI thread about 10 seconds each tick.
             for (int i = 0; i < 10; i++) // 최대 10번 재시도
             {
                 try
                 {
-                    content = File.ReadAllText(fullPath);
+                    using (StreamReader sr = new StreamReader(new FileStream(fullPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
+                    {
+                        content = sr.ReadToEnd();
+                    }
                 }
-                catch (IOException)
+                catch (IOException ex) when (!(ex is FileNotFoundException || ex is DirectoryNotFoundException))
                 {
                     Thread.Sleep(1000); // 1초 대기 후 재시도
                     continue;
