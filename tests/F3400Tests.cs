@@ -1,9 +1,11 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using NewInsManager.RENSANEX.Cypto.Interface;
+using NewInsManager.RENSANEX.Database;
 using NewInsManager.RENSANEX.Global;
 using NewInsManager.Screen;
 using NewInsManager.Tests.Support;
@@ -86,6 +88,25 @@ namespace NewInsManager.Tests
                 + "ALTER TABLE GCLIENT ALTER COLUMN EMAIL TYPE varchar(40);\r\n", szShrink);
             Assert.Equal(104, Count(szShrink, "ALTER TABLE"));
             Assert.DoesNotContain("CONSTRAINT", szShrink);
+
+            // MS-SQL: 키에 개인정보 컬럼이 있는 테이블은 늘릴 때도 키 제약을 지웠다가 다시 만든다.
+            DatabaseManager dbm = GContainer.M_DB_MS;
+            FieldInfo fiConnected = typeof(DatabaseManager).GetField("_bConnected", BindingFlags.NonPublic | BindingFlags.Instance);
+            DatabaseManager.DatabaseType dbType = dbm.DbType;
+            try
+            {
+                dbm.DbType = DatabaseManager.DatabaseType.MSSQL;
+                fiConnected.SetValue(dbm, true);
+                App.Click(f, "btn암호화설정");
+                Assert.Contains("-- GKSNET_CARD_APPR\r\nALTER TABLE [dbo].[GKSNET_CARD_APPR] DROP CONSTRAINT [PK_GKSNET_CARD_APPR];\r\n"
+                    + "ALTER TABLE [dbo].[GKSNET_CARD_APPR] ALTER COLUMN CARD_NO nvarchar(128) NOT NULL;\r\n"
+                    + "ALTER TABLE [dbo].[GKSNET_CARD_APPR] ADD CONSTRAINT [PK_GKSNET_CARD_APPR] PRIMARY KEY (CARD_INI,CARD_NO,APPR_NO,TRANS_DATE);\r\n", Text(f));
+            }
+            finally
+            {
+                fiConnected.SetValue(dbm, false);
+                dbm.DbType = dbType;
+            }
         }
 
         [Fact]

@@ -63,8 +63,8 @@ namespace NewInsManager.Screen
             다국어컬럼정보.Add("CERT_PWD", new CryptColumnInfo("CERT_PWD", false, 128, 128, false));
             다국어컬럼정보.Add("TRAN_PWD", new CryptColumnInfo("TRAN_PWD", false, 128, 128, false));
             // Tables built with true as the third argument list an encrypted column inside their
-            // key column list; GACCT_TR_CMS is an example. On SQL Server, the column-shrink script
-            // drops and re-adds the primary key constraint only for these tables.
+            // key column list; GACCT_TR_CMS is an example. On SQL Server, the column-widen and
+            // column-shrink scripts drop and re-add the primary key constraint only for these tables.
             CryptTables.Add("GONLINE_INFO", new CryptTableInfo("GONLINE_INFO", 다국어컬럼정보, false, "PK_GONLINE_INFO", "ONLINE_INFO_ID"));
 
             다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
@@ -429,7 +429,9 @@ namespace NewInsManager.Screen
         /// Writes, without running it, a script that resizes every personal-data column (IsPrivacy
         /// true) to NewColumnSize so it can hold ciphertext. Password columns are left out; in this
         /// catalogue their original and new sizes are both 128. The dialect follows whichever
-        /// connection is open, and SQL Server is checked first.
+        /// connection is open, and SQL Server is checked first. On SQL Server, tables flagged as
+        /// having encrypted key columns get their key constraint dropped and re-added around the
+        /// ALTER COLUMNs, as in the reverse script.
         /// </summary>
         private void Btn암호화설정_Click(object sender, EventArgs e)
         {
@@ -456,6 +458,10 @@ namespace NewInsManager.Screen
                         if(count == 0)
                         {
                             txt쿼리1.AppendText("-- " + key + "\r\n");
+                            if (GContainer.M_DB_MS.MSConnectionState && CryptTables[key].IsPrimaryKey)
+                            {
+                                txt쿼리1.AppendText("ALTER TABLE [dbo].[" + key + "] DROP CONSTRAINT [" + CryptTables[key].PrimaryName + "];\r\n");
+                            }
                         }
 
                         count++;
@@ -477,6 +483,10 @@ namespace NewInsManager.Screen
 
                 if (count > 0)
                 {
+                    if (GContainer.M_DB_MS.MSConnectionState && CryptTables[key].IsPrimaryKey)
+                    {
+                        txt쿼리1.AppendText("ALTER TABLE [dbo].[" + key + "] ADD CONSTRAINT [" + CryptTables[key].PrimaryName + "] PRIMARY KEY (" + CryptTables[key].PrimaryKeys + ");\r\n");
+                    }
                     txt쿼리1.AppendText("\r\n");
                 }
             }
