@@ -141,10 +141,12 @@ namespace NewInsManager.Screen
                     {
                         // An already open form is looked up by type letter plus code, e.g. FORM
                         // with code 1201 gives "F1201". When found, the existing form is focused
-                        // and the new instance is left unused.
-                        if (Application.OpenForms[type.ToString().Substring(0, 1) + szCode] != null)
+                        // and handed back, and the new instance is left unused.
+                        ScreenBase objOpen = Application.OpenForms[type.ToString().Substring(0, 1) + szCode] as ScreenBase;
+                        if (objOpen != null)
                         {
-                            GApplication.MDIControl.FocusForm(objScreen);
+                            screenResult.ScreenBase = objOpen;
+                            GApplication.MDIControl.FocusForm(objOpen);
                             return SCREEN_RCODE.SUCCESS;
                         }
 
