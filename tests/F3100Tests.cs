@@ -28,7 +28,7 @@ namespace NewInsManager.Tests
             App.Ui(() => tbResult.Text = "");
             App.Click(f, "btnDZICUBESize");
             Assert.Equal("테이블별 용량을 확인하는중 오류가 발생하였습니다.\r\nTrace Log를 확인하세요.\r\n", App.Ui(() => tbResult.Text));
-            Assert.Equal("insidebankdb Table 용량체크완료", F3400Tests.Status());
+            Assert.Equal("MSSQL버전조회 중 오류가 발생하였습니다.", F3400Tests.Status());
             App.Ui(() => tbResult.Text = "");
 
             App.Click(f, "btnDB축소", post: true);

@@ -162,10 +162,8 @@ namespace NewInsManager.Screen
                 tbResult.AppendText("=== DB파일정보영역 ==========================================================" + "\r\n");
                 for (int i = 0; i < dtInfo2.Rows.Count; i++)
                 {
-                    // IndexOf("LOG") > 0 is case-sensitive and treats a name as a log file only
-                    // when "LOG" appears after the first character; a name starting with "LOG" or
-                    // using lowercase "log" is printed as a data file.
-                    if(dtInfo2.Rows[i]["name"].ToString().IndexOf("LOG") > 0)
+                    // A name containing "LOG" in any case and at any position is a log file.
+                    if(dtInfo2.Rows[i]["name"].ToString().IndexOf("LOG", StringComparison.OrdinalIgnoreCase) >= 0)
                     {
                         tbResult.AppendText("\r\n");
                         tbResult.AppendText(
@@ -209,8 +207,7 @@ namespace NewInsManager.Screen
                 
 
             }
-            // Unlike the other handlers, a null DataSet prints a message and falls through to the
-            // completion status instead of returning.
+            // A null DataSet prints a message and returns, leaving the error status.
             if (tempDs != null)
             {
                 //로컬 DB
@@ -233,6 +230,7 @@ namespace NewInsManager.Screen
             else
             {
                 tbResult.AppendText("테이블별 용량을 확인하는중 오류가 발생하였습니다.\r\nTrace Log를 확인하세요." + "\r\n");
+                return;
             }
 
             GApplication.SetStatusText(this, "insidebankdb Table 용량체크완료");
