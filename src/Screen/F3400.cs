@@ -229,7 +229,7 @@ namespace NewInsManager.Screen
             다국어컬럼정보.Add("SUPPLIER_EMAIL", new CryptColumnInfo("SUPPLIER_EMAIL", true, 100, 200, false));
             다국어컬럼정보.Add("DEMANDER_CELL_NB1", new CryptColumnInfo("DEMANDER_CELL_NB1", true, 20, 128, false));
             다국어컬럼정보.Add("DEMANDER_CELL_NB2", new CryptColumnInfo("DEMANDER_CELL_NB2", true, 20, 200, false));
-            다국어컬럼정보.Add("DEMANDER_EMAIL1", new CryptColumnInfo("DEMANDER_EMAIL1", true, 100, 128, true));
+            다국어컬럼정보.Add("DEMANDER_EMAIL1", new CryptColumnInfo("DEMANDER_EMAIL1", true, 100, 200, true));
             다국어컬럼정보.Add("DEMANDER_EMAIL2", new CryptColumnInfo("DEMANDER_EMAIL2", true, 100, 200, false));
             CryptTables.Add("GTAX_EXEC", new CryptTableInfo("GTAX_EXEC", 다국어컬럼정보, false, "PK_GTAX_EXEC", "CONTRACT_ID,GTAX_REG_NB,ISSUE_GBN,REG_DATE,REG_DATE_SEQ"));
 
