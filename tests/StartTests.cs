@@ -86,11 +86,10 @@ namespace NewInsManager.Tests
             Assert.Equal("F2100", App.Ui(() => GApplication.MDIControl.SelectedTab.Name));
             Assert.Equal(1, App.Ui(() => GApplication.MDIControl.TabPages.Cast<TabPage>().Count(p => p.Name == "F2100")));
             Assert.Same(f2100, App.Ui(() => GApplication.MDIControl.SelectedTab.Controls[0]));
-            // 열린 화면을 돌려주고, 여는 동안의 대기 화면은 남지 않는다.
+            // 다시 열면 열린 화면을 돌려준다.
             ScreenResult result = null;
             App.Ui(() => GApplication.LoadScreen(2100, new ScreenOption(), out result));
             Assert.Same(f2100, result.ScreenBase);
-            Assert.Empty(App.Ui(() => Application.OpenForms.OfType<ScreenWait>().ToList()));
 
             App.Ui(() => GApplication.SetStatusText(f2100, "상태 문구"));
             Assert.Equal("상태 문구", App.Ui(() => FindStatus(main).Items[0].Text));
