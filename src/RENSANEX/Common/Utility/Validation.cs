@@ -593,7 +593,6 @@ namespace NewInsManager.RENSANEX.Common.Utility
 	
 			if (IsPersonal)
 			{
-				nMonth = Convert.ToInt32(szCoRegNb.Substring(3, 2));
 				// Codes 00-79, 80, 89 and 90-99 pass when IsPersonal is true, so only 81-88 fail.
 				if((nMonth >= 0 && nMonth <= 79) || (nMonth >= 90 && nMonth <= 99) || (nMonth == 89) || (nMonth == 80) )
 				{
@@ -608,7 +607,6 @@ namespace NewInsManager.RENSANEX.Common.Utility
 			{
 
 				// Mirror of the personal branch: only 81-88 pass here.
-				nMonth = Convert.ToInt32(szCoRegNb.Substring(3, 2));
 				if((nMonth >= 0 && nMonth <= 79) || (nMonth >= 90 && nMonth <= 99) || (nMonth == 89) || (nMonth == 80) )
 				{
 					return false;
