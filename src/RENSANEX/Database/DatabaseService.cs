@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Text;
-using System.Runtime.CompilerServices;
 using NewInsManager.RENSANEX.Common.Data;
 using NewInsManager.RENSANEX.Common.Utility;
 using NewInsManager.RENSANEX.Crypto;
@@ -387,8 +386,8 @@ namespace NewInsManager.RENSANEX.Database
 
             foreach (string szCol in arCols)
             {
-                if (sbUpdateSet.ToString() != string.Empty) sbUpdateSet.Append(", ");
-                sbUpdateSet.Append("[" + szCol + "]");
+                if (sbInsertCol.ToString() != string.Empty) sbInsertCol.Append(", ");
+                sbInsertCol.Append("[" + szCol + "]");
             }
 
             StringBuilder sbValue;
@@ -539,7 +538,7 @@ namespace NewInsManager.RENSANEX.Database
                 else
                 {
                     // Insert
-                    szQuery = string.Format("INSERT INTO [{0}]({1}) ", szTableName, sbUpdateSet.ToString());
+                    szQuery = string.Format("INSERT INTO [{0}]({1}) ", szTableName, sbInsertCol.ToString());
                     szQuery += string.Format("VALUES({0});", sbValue.ToString());
                 }
 
@@ -1225,10 +1224,10 @@ namespace NewInsManager.RENSANEX.Database
 
             if (odParams.ContainsKey("contract_id"))
             {
-                string rand_str = odParams["contract_id"].ToString();
-                rand_str = rand_str.Replace("'", "''");
+                string szContractId = odParams["contract_id"].ToString();
+                szContractId = szContractId.Replace("'", "''");
 
-                str = "and c.contract_id = '" + rand_str + "' ";
+                str = "and c.contract_id = '" + szContractId + "' ";
             }
                 szQuery = string.Format
                  (@"   
@@ -2128,7 +2127,7 @@ namespace NewInsManager.RENSANEX.Database
             ds = null;
             string szQuery = string.Empty;
 
-            string szAccNb = GetParamString(odParams, "ACCT_SEQ");
+            string szAcctSeq = GetParamString(odParams, "ACCT_SEQ");
             string szTranDate = GetParamString(odParams, "TRAN_DATE");
 
                 szQuery = string.Format
@@ -2137,7 +2136,7 @@ namespace NewInsManager.RENSANEX.Database
                             TR_DATE_SEQ
                        FROM GACCT_TR_DD
                             WHERE ACCT_SEQ = '{0}' AND TR_DATE= '{1}' 
-                       ORDER BY TR_DATE_SEQ ", szAccNb.Replace("'", "''"), szTranDate.Replace("'", "''"));
+                       ORDER BY TR_DATE_SEQ ", szAcctSeq.Replace("'", "''"), szTranDate.Replace("'", "''"));
 
                 Trace.WriteLine("------------------------------------------------------------------");
                 Trace.WriteLine("szQuery:" + szQuery);
@@ -2812,7 +2811,7 @@ namespace NewInsManager.RENSANEX.Database
             ds = null;
             int nRows;
             string szQuery = string.Empty;
-            string szSeq = GetParamString(odParams, "card_no");
+            string szCardNb = GetParamString(odParams, "card_no");
             string szColumn = GetParamString(odParams, "card_column");
             string szDateValue = GetParamString(odParams, "card_date");
 
@@ -2827,7 +2826,7 @@ namespace NewInsManager.RENSANEX.Database
                     {0}
                 WHERE 1=1
                     AND CARD_NO = '{1}'
-            ", szColumn, szSeq.Replace("'", "''"));
+            ", szColumn, szCardNb.Replace("'", "''"));
 
             Trace.WriteLine("------------------------------------------------------------------");
             Trace.WriteLine("szQuery:" + szQuery);
