@@ -249,8 +249,7 @@ namespace NewInsManager.RENSANEX.Global
             {
                 try
                 {
-                    // The cast to object makes this a plain reference check on the remoting proxy.
-                    if ((object)dbm != null)
+                    if (dbm != null)
                         dbm.Close();
                 }
                 catch (Exception err)
