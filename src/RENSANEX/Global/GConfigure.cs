@@ -51,7 +51,7 @@ namespace NewInsManager.RENSANEX.Global
         /// <summary>
         /// 선택DB타입
         /// </summary>
-        private static int _DB_TYPE = 6;
+        private static int _DB_TYPE = (int)Database.DatabaseManager.DatabaseType.POSTGRE;
 
         /// <summary>
         /// PG DB 접속 정보
@@ -128,21 +128,21 @@ namespace NewInsManager.RENSANEX.Global
                 if (string.IsNullOrEmpty(tmpMac) == false && tmpMac.Length == 12)
                 {
                     _MAC_addr = string.Empty;
-                    string str1 = String.Empty;
-                    string str2 = String.Empty;
-                    string str = tmpMac;
+                    string szPair = String.Empty;
+                    string szRest = String.Empty;
+                    string szRemain = tmpMac;
                     // Five passes each cut off the first two characters and append them with a
-                    // colon, leaving the last pair in str2. For example, "001A2B3C4D5E" becomes
+                    // colon, leaving the last pair in szRest. For example, "001A2B3C4D5E" becomes
                     // "00:1A:2B:3C:4D:5E".
                     for (int i = 0; i < 5; i++)
                     {
-                        str1 = str.Substring(0, 2);
-                        str2 = str.Substring(2, str.Length - 2);
-                        _MAC_addr = _MAC_addr + str1 + ":";
-                        str = str2;
+                        szPair = szRemain.Substring(0, 2);
+                        szRest = szRemain.Substring(2, szRemain.Length - 2);
+                        _MAC_addr = _MAC_addr + szPair + ":";
+                        szRemain = szRest;
                     }
 
-                    _MAC_addr = _MAC_addr + str2;
+                    _MAC_addr = _MAC_addr + szRest;
                 }
 
                 return _MAC_addr;
