@@ -90,21 +90,21 @@ namespace NewInsManager
             RegistryKey userKey = Registry.CurrentUser;
             RegistryKey localMachineKey = Registry.LocalMachine;
 
-            var sbZdirKey = "AppDirectory";
+            var sAppDirectoryKey = "AppDirectory";
 
             try
             {
                 userKey = userKey.OpenSubKey("Software\\BelbevexBank\\InsideBankNew");
                 localMachineKey = localMachineKey.OpenSubKey("Software\\BelbevexBank\\InsideBankNew");
 
-                if (userKey != null && userKey.GetValue(sbZdirKey) != null)
+                if (userKey != null && userKey.GetValue(sAppDirectoryKey) != null)
                 {
-                    return Convert.ToString(userKey.GetValue(sbZdirKey));
+                    return Convert.ToString(userKey.GetValue(sAppDirectoryKey));
                 }
 
-                if (localMachineKey != null && localMachineKey.GetValue(sbZdirKey) != null)
+                if (localMachineKey != null && localMachineKey.GetValue(sAppDirectoryKey) != null)
                 {
-                    return Convert.ToString(localMachineKey.GetValue(sbZdirKey));
+                    return Convert.ToString(localMachineKey.GetValue(sAppDirectoryKey));
                 }
             }
             catch (Exception ex)

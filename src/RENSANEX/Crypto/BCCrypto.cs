@@ -127,12 +127,12 @@ namespace NewInsManager.RENSANEX.Crypto
             return this.ProcessCipher(false, sCipherText);
         }
 
-        public string DecryptString(BCCrypto.Engine cipherEngine, string sPlainText, string sKey)
+        public string DecryptString(BCCrypto.Engine cipherEngine, string sCipherText, string sKey)
         {
-            return this.DecryptString(cipherEngine, sPlainText, sKey, string.Empty);
+            return this.DecryptString(cipherEngine, sCipherText, sKey, string.Empty);
         }
 
-        public string DecryptString(BCCrypto.Engine cipherEngine, string sPlainText, string sKey, string sIv)
+        public string DecryptString(BCCrypto.Engine cipherEngine, string sCipherText, string sKey, string sIv)
         {
             byte[] keyBytes = null;
             byte[] ivBytes = null;
@@ -152,7 +152,7 @@ namespace NewInsManager.RENSANEX.Crypto
                     break;
             }
 
-            return this.ProcessCipher(cipherEngine, false, sPlainText, keyBytes, ivBytes);
+            return this.ProcessCipher(cipherEngine, false, sCipherText, keyBytes, ivBytes);
         }
 
         private string ProcessCipher(bool bEncryption, string sInputText)
