@@ -60,9 +60,7 @@ namespace NewInsManager.Screen
                 }
 
                 // Only the first dropped file is used; the rest are ignored.
-                string dragPath = files[0];
-
-                fullPath = dragPath;
+                fullPath = files[0];
                 SetTbData(fullPath);
                 LoadServiceLog();
             }
@@ -182,7 +180,7 @@ namespace NewInsManager.Screen
 
         void SetTbData(String data)
         {
-            this.Text = "로그보기 (" + Convert.ToString(data) + ")";
+            this.Text = "로그보기 (" + data + ")";
         }
 
         void SetActivateLog(bool activate)
@@ -236,7 +234,7 @@ namespace NewInsManager.Screen
                     Verb = "runas",
                     CreateNoWindow = true,
                     UseShellExecute = true,
-                }); ;
+                });
             }
             catch (Exception ex)
             {

@@ -695,7 +695,7 @@ namespace NewInsManager.Screen
 
         /// <summary>
         /// Re-encrypts the stored values of every checked table from the "before" cipher to the
-        /// "after" cipher. It runs on a worker thread started by the two buttons below, so every
+        /// "after" cipher. It runs on a worker thread started by Btn쿼리보기_Click and BtnCryptChange_Click above, so every
         /// write to txt쿼리1 goes through Invoke. When bQuery is true, it only appends UPDATE
         /// statements for review. When bQuery is false, it sends the converted table to the
         /// "암호화데이터전환" service call. Only one group is handled per run: password columns (IsPrivacy
@@ -859,7 +859,7 @@ namespace NewInsManager.Screen
                                         // 암호화방식Be and 암호화방식Af hold the combo values "X", "0", "1",
                                         // "2" or "3", not the display names. They were captured on
                                         // the UI thread before this thread started.
-                                        plainStr = I_CP.DecryptString(sVal.ToString(), 암호화방식Be);
+                                        plainStr = I_CP.DecryptString(sVal, 암호화방식Be);
 
                                         if (!cryptColumnInfo.IsPrivacy && chk비밀번호.Checked)
                                         {
@@ -896,7 +896,7 @@ namespace NewInsManager.Screen
                                     if (!string.IsNullOrEmpty(sVal))
                                     {
                                         string plainStr = "";
-                                        plainStr = I_CP.DecryptString(sVal.ToString(), 암호화방식Be);
+                                        plainStr = I_CP.DecryptString(sVal, 암호화방식Be);
 
                                         if (!cryptColumnInfo.IsPrivacy && chk비밀번호.Checked)
                                         {

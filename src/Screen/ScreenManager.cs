@@ -233,9 +233,9 @@ namespace NewInsManager.Screen
                     return;
                 }
 
-                // The main form is cast to ScreenBase through object; if it is not one, the cast
-                // throws, the catch logs it and no screen receives the event.
-                InvokeEvent((ScreenBase)(object)mainForm, sender, e);
+                // The main form is cast to ScreenBase; if it is not one, the cast throws, the catch
+                // logs it and no screen receives the event.
+                InvokeEvent((ScreenBase)mainForm, sender, e);
                 for (int i = 0; i < mainForm.OwnedForms.Length; i++)
                 {
                     if (mainForm.OwnedForms[i] is ScreenBase)
