@@ -57,315 +57,315 @@ namespace NewInsManager.Screen
 
             CryptTables = new Dictionary<string, CryptTableInfo>();
 
-            Dictionary<string, CryptColumnInfo> 다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("TEL_NB", new CryptColumnInfo("TEL_NB", true, 20, 128, false));
-            다국어컬럼정보.Add("ONLINE_WEB_PWD", new CryptColumnInfo("ONLINE_WEB_PWD", false, 128, 128, false));
-            다국어컬럼정보.Add("CERT_PWD", new CryptColumnInfo("CERT_PWD", false, 128, 128, false));
-            다국어컬럼정보.Add("TRAN_PWD", new CryptColumnInfo("TRAN_PWD", false, 128, 128, false));
+            Dictionary<string, CryptColumnInfo> 암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("TEL_NB", new CryptColumnInfo("TEL_NB", true, 20, 128, false));
+            암호화컬럼정보.Add("ONLINE_WEB_PWD", new CryptColumnInfo("ONLINE_WEB_PWD", false, 128, 128, false));
+            암호화컬럼정보.Add("CERT_PWD", new CryptColumnInfo("CERT_PWD", false, 128, 128, false));
+            암호화컬럼정보.Add("TRAN_PWD", new CryptColumnInfo("TRAN_PWD", false, 128, 128, false));
             // Tables built with true as the third argument list an encrypted column inside their
             // key column list; GACCT_TR_CMS is an example. On SQL Server, the column-widen and
             // column-shrink scripts drop and re-add the primary key constraint only for these tables.
-            CryptTables.Add("GONLINE_INFO", new CryptTableInfo("GONLINE_INFO", 다국어컬럼정보, false, "PK_GONLINE_INFO", "ONLINE_INFO_ID"));
+            CryptTables.Add("GONLINE_INFO", new CryptTableInfo("GONLINE_INFO", 암호화컬럼정보, false, "PK_GONLINE_INFO", "ONLINE_INFO_ID"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("ACCT_NB_NEW", new CryptColumnInfo("ACCT_NB_NEW", true, 20, 128, false));
-            다국어컬럼정보.Add("ACCT_NB_OLD", new CryptColumnInfo("ACCT_NB_OLD", true, 20, 128, false));
-            다국어컬럼정보.Add("ACCT_NB_IP", new CryptColumnInfo("ACCT_NB_IP", true, 20, 128, false));
-            다국어컬럼정보.Add("ACCT_NB_LINK", new CryptColumnInfo("ACCT_NB_LINK", true, 20, 128, false));
-            다국어컬럼정보.Add("ACCT_NB_AT", new CryptColumnInfo("ACCT_NB_AT", true, 20, 128, false));
-            다국어컬럼정보.Add("ACCT_PWD", new CryptColumnInfo("ACCT_PWD", false, 128, 128, false));
-            다국어컬럼정보.Add("ACCT_TRAN_PWD", new CryptColumnInfo("ACCT_TRAN_PWD", false, 128, 128, false));
-            CryptTables.Add("GACCT", new CryptTableInfo("GACCT", 다국어컬럼정보, false, "PK_GACCT", "ACCT_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("ACCT_NB_NEW", new CryptColumnInfo("ACCT_NB_NEW", true, 20, 128, false));
+            암호화컬럼정보.Add("ACCT_NB_OLD", new CryptColumnInfo("ACCT_NB_OLD", true, 20, 128, false));
+            암호화컬럼정보.Add("ACCT_NB_IP", new CryptColumnInfo("ACCT_NB_IP", true, 20, 128, false));
+            암호화컬럼정보.Add("ACCT_NB_LINK", new CryptColumnInfo("ACCT_NB_LINK", true, 20, 128, false));
+            암호화컬럼정보.Add("ACCT_NB_AT", new CryptColumnInfo("ACCT_NB_AT", true, 20, 128, false));
+            암호화컬럼정보.Add("ACCT_PWD", new CryptColumnInfo("ACCT_PWD", false, 128, 128, false));
+            암호화컬럼정보.Add("ACCT_TRAN_PWD", new CryptColumnInfo("ACCT_TRAN_PWD", false, 128, 128, false));
+            CryptTables.Add("GACCT", new CryptTableInfo("GACCT", 암호화컬럼정보, false, "PK_GACCT", "ACCT_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB_LINK", new CryptColumnInfo("ACCT_NB_LINK", true, 20, 128, false));
-            CryptTables.Add("GACCT_TR_BC", new CryptTableInfo("GACCT_TR_BC", 다국어컬럼정보, false, "PK_GACCT_TR_BC", "ACCT_SEQ,TR_DATE,TR_DATE_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB_LINK", new CryptColumnInfo("ACCT_NB_LINK", true, 20, 128, false));
+            CryptTables.Add("GACCT_TR_BC", new CryptTableInfo("GACCT_TR_BC", 암호화컬럼정보, false, "PK_GACCT_TR_BC", "ACCT_SEQ,TR_DATE,TR_DATE_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB_LINK", new CryptColumnInfo("ACCT_NB_LINK", true, 20, 128, false));
-            CryptTables.Add("GACCT_TR_DD", new CryptTableInfo("GACCT_TR_DD", 다국어컬럼정보, false, "PK_GACCT_TRAN_DD", "ACCT_SEQ,TR_DATE,TR_DATE_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB_LINK", new CryptColumnInfo("ACCT_NB_LINK", true, 20, 128, false));
+            CryptTables.Add("GACCT_TR_DD", new CryptTableInfo("GACCT_TR_DD", 암호화컬럼정보, false, "PK_GACCT_TRAN_DD", "ACCT_SEQ,TR_DATE,TR_DATE_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("TRAN_JI_ACCT_NB", new CryptColumnInfo("TRAN_JI_ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("TRAN_IP_ACCT_NB", new CryptColumnInfo("TRAN_IP_ACCT_NB", false, 128, 128, true));
-            다국어컬럼정보.Add("TRAN_REMITTEE_NM", new CryptColumnInfo("TRAN_REMITTEE_NM", false, 128, 128, true));
-            CryptTables.Add("GACCT_TR_DD_TRAN", new CryptTableInfo("GACCT_TR_DD_TRAN", 다국어컬럼정보, false, "PK_GACCT_TR_DD_TRAN", "ACCT_SEQ,TR_DATE,TR_DATE_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("TRAN_JI_ACCT_NB", new CryptColumnInfo("TRAN_JI_ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("TRAN_IP_ACCT_NB", new CryptColumnInfo("TRAN_IP_ACCT_NB", false, 128, 128, true));
+            암호화컬럼정보.Add("TRAN_REMITTEE_NM", new CryptColumnInfo("TRAN_REMITTEE_NM", false, 128, 128, true));
+            CryptTables.Add("GACCT_TR_DD_TRAN", new CryptTableInfo("GACCT_TR_DD_TRAN", 암호화컬럼정보, false, "PK_GACCT_TR_DD_TRAN", "ACCT_SEQ,TR_DATE,TR_DATE_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
             // This table has no key name or key columns, so it never gets a constraint drop or
             // re-add. Its generated updates match each row on the old value of its converted column.
-            CryptTables.Add("GMANUAL_ACCT", new CryptTableInfo("GMANUAL_ACCT", 다국어컬럼정보));
+            CryptTables.Add("GMANUAL_ACCT", new CryptTableInfo("GMANUAL_ACCT", 암호화컬럼정보));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("ACCT_NB_NEW", new CryptColumnInfo("ACCT_NB_NEW", true, 20, 128, false));
-            다국어컬럼정보.Add("ACCT_NB_OLD", new CryptColumnInfo("ACCT_NB_OLD", true, 20, 128, false));
-            다국어컬럼정보.Add("ACCT_NB_IP", new CryptColumnInfo("ACCT_NB_IP", true, 20, 128, false));
-            다국어컬럼정보.Add("ACCT_NB_LINK", new CryptColumnInfo("ACCT_NB_LINK", true, 20, 128, false));
-            다국어컬럼정보.Add("ACCT_NB_AT", new CryptColumnInfo("ACCT_NB_AT", true, 20, 128, false));
-            다국어컬럼정보.Add("ACCT_PWD", new CryptColumnInfo("ACCT_PWD", false, 128, 128, false));
-            CryptTables.Add("GBR_ACCT", new CryptTableInfo("GBR_ACCT", 다국어컬럼정보, false, "PK_GREPORT_ACCT_MANUAL", "ACCT_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("ACCT_NB_NEW", new CryptColumnInfo("ACCT_NB_NEW", true, 20, 128, false));
+            암호화컬럼정보.Add("ACCT_NB_OLD", new CryptColumnInfo("ACCT_NB_OLD", true, 20, 128, false));
+            암호화컬럼정보.Add("ACCT_NB_IP", new CryptColumnInfo("ACCT_NB_IP", true, 20, 128, false));
+            암호화컬럼정보.Add("ACCT_NB_LINK", new CryptColumnInfo("ACCT_NB_LINK", true, 20, 128, false));
+            암호화컬럼정보.Add("ACCT_NB_AT", new CryptColumnInfo("ACCT_NB_AT", true, 20, 128, false));
+            암호화컬럼정보.Add("ACCT_PWD", new CryptColumnInfo("ACCT_PWD", false, 128, 128, false));
+            CryptTables.Add("GBR_ACCT", new CryptTableInfo("GBR_ACCT", 암호화컬럼정보, false, "PK_GREPORT_ACCT_MANUAL", "ACCT_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("CARD_NB", new CryptColumnInfo("CARD_NB", true, 20, 128, false));
-            다국어컬럼정보.Add("BILL_ACCT_NB", new CryptColumnInfo("BILL_ACCT_NB", true, 20, 128, false));
-            다국어컬럼정보.Add("CARD_PWD", new CryptColumnInfo("CARD_PWD", false, 128, 128, false));
-            CryptTables.Add("GCARD", new CryptTableInfo("GCARD", 다국어컬럼정보, false, "PK_GCARD", "CARD_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("CARD_NB", new CryptColumnInfo("CARD_NB", true, 20, 128, false));
+            암호화컬럼정보.Add("BILL_ACCT_NB", new CryptColumnInfo("BILL_ACCT_NB", true, 20, 128, false));
+            암호화컬럼정보.Add("CARD_PWD", new CryptColumnInfo("CARD_PWD", false, 128, 128, false));
+            CryptTables.Add("GCARD", new CryptTableInfo("GCARD", 암호화컬럼정보, false, "PK_GCARD", "CARD_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("CARD_NB", new CryptColumnInfo("CARD_NB", true, 20, 128, false));
-            CryptTables.Add("GCARD_BCAS_FILE_DTL", new CryptTableInfo("GCARD_BCAS_FILE_DTL", 다국어컬럼정보));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("CARD_NB", new CryptColumnInfo("CARD_NB", true, 20, 128, false));
+            CryptTables.Add("GCARD_BCAS_FILE_DTL", new CryptTableInfo("GCARD_BCAS_FILE_DTL", 암호화컬럼정보));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("BILL_ACCT_NB", new CryptColumnInfo("BILL_ACCT_NB", true, 20, 128, false));
-            다국어컬럼정보.Add("BILL_ACCT_NB_MOD", new CryptColumnInfo("BILL_ACCT_NB_MOD", true, 20, 128, true));
-            CryptTables.Add("GCARD_MOD_BILLACCT", new CryptTableInfo("GCARD_MOD_BILLACCT", 다국어컬럼정보, false, "PK_GCARD_MOD_BILLACCT", "EXEC_DTL_SEQ,EXEC_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("BILL_ACCT_NB", new CryptColumnInfo("BILL_ACCT_NB", true, 20, 128, false));
+            암호화컬럼정보.Add("BILL_ACCT_NB_MOD", new CryptColumnInfo("BILL_ACCT_NB_MOD", true, 20, 128, true));
+            CryptTables.Add("GCARD_MOD_BILLACCT", new CryptTableInfo("GCARD_MOD_BILLACCT", 암호화컬럼정보, false, "PK_GCARD_MOD_BILLACCT", "EXEC_DTL_SEQ,EXEC_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("JI_ACCT_NB", new CryptColumnInfo("JI_ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("IP_ACCT_NB", new CryptColumnInfo("IP_ACCT_NB", true, 20, 128, true));
-            CryptTables.Add("GTRAN_DTL", new CryptTableInfo("GTRAN_DTL", 다국어컬럼정보, false, "PK_GTRAN_DTL", "TRAN_DTL_SEQ,TRAN_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("JI_ACCT_NB", new CryptColumnInfo("JI_ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("IP_ACCT_NB", new CryptColumnInfo("IP_ACCT_NB", true, 20, 128, true));
+            CryptTables.Add("GTRAN_DTL", new CryptTableInfo("GTRAN_DTL", 암호화컬럼정보, false, "PK_GTRAN_DTL", "TRAN_DTL_SEQ,TRAN_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("JI_ACCT_NB", new CryptColumnInfo("JI_ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("IP_ACCT_NB", new CryptColumnInfo("IP_ACCT_NB", true, 20, 128, true));
-            CryptTables.Add("GTRAN_EXEC_DTL", new CryptTableInfo("GTRAN_EXEC_DTL", 다국어컬럼정보, false, "PK_GTRAN_EXEC_DTL", "TRAN_EXEC_DTL_SEQ,TRAN_EXEC_SEQ,TRAN_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("JI_ACCT_NB", new CryptColumnInfo("JI_ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("IP_ACCT_NB", new CryptColumnInfo("IP_ACCT_NB", true, 20, 128, true));
+            CryptTables.Add("GTRAN_EXEC_DTL", new CryptTableInfo("GTRAN_EXEC_DTL", 암호화컬럼정보, false, "PK_GTRAN_EXEC_DTL", "TRAN_EXEC_DTL_SEQ,TRAN_EXEC_SEQ,TRAN_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB_MO", new CryptColumnInfo("ACCT_NB_MO", true, 20, 128, true));
-            CryptTables.Add("GACCT_TR_CMS", new CryptTableInfo("GACCT_TR_CMS", 다국어컬럼정보, true, "PK_GACCT_CMS_TR", "ACCT_NB_MO,TR_DATE,TR_NB,TR_CC_GBN"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB_MO", new CryptColumnInfo("ACCT_NB_MO", true, 20, 128, true));
+            CryptTables.Add("GACCT_TR_CMS", new CryptTableInfo("GACCT_TR_CMS", 암호화컬럼정보, true, "PK_GACCT_CMS_TR", "ACCT_NB_MO,TR_DATE,TR_NB,TR_CC_GBN"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("MO_ACCT_NB", new CryptColumnInfo("MO_ACCT_NB", true, 20, 128, false));
-            CryptTables.Add("GACCT_V_TR", new CryptTableInfo("GACCT_V_TR", 다국어컬럼정보, false, "PK_GACCT_V_TR", "CONTRACT_ID,TR_DATE,TR_IPJI_GBN,TR_NB"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("MO_ACCT_NB", new CryptColumnInfo("MO_ACCT_NB", true, 20, 128, false));
+            CryptTables.Add("GACCT_V_TR", new CryptTableInfo("GACCT_V_TR", 암호화컬럼정보, false, "PK_GACCT_V_TR", "CONTRACT_ID,TR_DATE,TR_IPJI_GBN,TR_NB"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("JA_ACCT_NB", new CryptColumnInfo("JA_ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("MO_ACCT_NB", new CryptColumnInfo("MO_ACCT_NB", true, 20, 128, true));
-            CryptTables.Add("GSWEEP_DTL", new CryptTableInfo("GSWEEP_DTL", 다국어컬럼정보, false, "PK_GSWEEP_DTL", "SWEEP_DTL_SEQ,SWEEP_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("JA_ACCT_NB", new CryptColumnInfo("JA_ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("MO_ACCT_NB", new CryptColumnInfo("MO_ACCT_NB", true, 20, 128, true));
+            CryptTables.Add("GSWEEP_DTL", new CryptTableInfo("GSWEEP_DTL", 암호화컬럼정보, false, "PK_GSWEEP_DTL", "SWEEP_DTL_SEQ,SWEEP_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("JA_ACCT_NB", new CryptColumnInfo("JA_ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("MO_ACCT_NB", new CryptColumnInfo("MO_ACCT_NB", true, 20, 128, true));
-            CryptTables.Add("GSWEEP_EXEC_DTL", new CryptTableInfo("GSWEEP_EXEC_DTL", 다국어컬럼정보, false, "PK_GSWEEP_EXEC_DTL", "SWEEP_EXEC_DTL_SEQ,SWEEP_EXEC_SEQ,SWEEP_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("JA_ACCT_NB", new CryptColumnInfo("JA_ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("MO_ACCT_NB", new CryptColumnInfo("MO_ACCT_NB", true, 20, 128, true));
+            CryptTables.Add("GSWEEP_EXEC_DTL", new CryptTableInfo("GSWEEP_EXEC_DTL", 암호화컬럼정보, false, "PK_GSWEEP_EXEC_DTL", "SWEEP_EXEC_DTL_SEQ,SWEEP_EXEC_SEQ,SWEEP_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("JA_ACCT_NB", new CryptColumnInfo("JA_ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("MO_ACCT_NB", new CryptColumnInfo("MO_ACCT_NB", true, 20, 128, true));
-            CryptTables.Add("GBR_SWEEP_DTL", new CryptTableInfo("GBR_SWEEP_DTL", 다국어컬럼정보, false, "PK_GBR_SWEEP_DTL", "SWEEP_DTL_SEQ,SWEEP_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("JA_ACCT_NB", new CryptColumnInfo("JA_ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("MO_ACCT_NB", new CryptColumnInfo("MO_ACCT_NB", true, 20, 128, true));
+            CryptTables.Add("GBR_SWEEP_DTL", new CryptTableInfo("GBR_SWEEP_DTL", 암호화컬럼정보, false, "PK_GBR_SWEEP_DTL", "SWEEP_DTL_SEQ,SWEEP_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("JA_ACCT_NB", new CryptColumnInfo("JA_ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("MO_ACCT_NB", new CryptColumnInfo("MO_ACCT_NB", true, 20, 128, true));
-            CryptTables.Add("GBR_SWEEP_EXEC_DTL", new CryptTableInfo("GBR_SWEEP_EXEC_DTL", 다국어컬럼정보, false, "PK_GBR_SWEEP_EXEC_DTL", "SWEEP_EXEC_DTL_SEQ,SWEEP_EXEC_SEQ,SWEEP_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("JA_ACCT_NB", new CryptColumnInfo("JA_ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("MO_ACCT_NB", new CryptColumnInfo("MO_ACCT_NB", true, 20, 128, true));
+            CryptTables.Add("GBR_SWEEP_EXEC_DTL", new CryptTableInfo("GBR_SWEEP_EXEC_DTL", 암호화컬럼정보, false, "PK_GBR_SWEEP_EXEC_DTL", "SWEEP_EXEC_DTL_SEQ,SWEEP_EXEC_SEQ,SWEEP_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
-            CryptTables.Add("GREMITTEE_ALIAS", new CryptTableInfo("GREMITTEE_ALIAS", 다국어컬럼정보, true, "PK_GREMITTEE_ALIAS", "CONTRACT_ID,BANK_ID,ACCT_NB,REMITTEE_ALIAS"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
+            CryptTables.Add("GREMITTEE_ALIAS", new CryptTableInfo("GREMITTEE_ALIAS", 암호화컬럼정보, true, "PK_GREMITTEE_ALIAS", "CONTRACT_ID,BANK_ID,ACCT_NB,REMITTEE_ALIAS"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("JI_ACCT_NB", new CryptColumnInfo("JI_ACCT_NB", true, 20, 128, false));
-            CryptTables.Add("GCB_ACCT", new CryptTableInfo("GCB_ACCT", 다국어컬럼정보, true, "PK_GCB_ACCT", "CONTRACT_ID,BANK_ID,ACCT_NB"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("JI_ACCT_NB", new CryptColumnInfo("JI_ACCT_NB", true, 20, 128, false));
+            CryptTables.Add("GCB_ACCT", new CryptTableInfo("GCB_ACCT", 암호화컬럼정보, true, "PK_GCB_ACCT", "CONTRACT_ID,BANK_ID,ACCT_NB"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
-            CryptTables.Add("GCB_ACCT_TR", new CryptTableInfo("GCB_ACCT_TR", 다국어컬럼정보, true, "PK_GCB_ACCT_TR", "CONTRACT_ID,BANK_ID,ACCT_NB,TR_DATE,TR_NB,TR_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
+            CryptTables.Add("GCB_ACCT_TR", new CryptTableInfo("GCB_ACCT_TR", 암호화컬럼정보, true, "PK_GCB_ACCT_TR", "CONTRACT_ID,BANK_ID,ACCT_NB,TR_DATE,TR_NB,TR_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("IP_ACCT_NB", new CryptColumnInfo("IP_ACCT_NB", true, 20, 128, false));
-            CryptTables.Add("GB2B_SALES_LIST_TA", new CryptTableInfo("GB2B_SALES_LIST_TA", 다국어컬럼정보, false, "PK_GB2B_SALES_LIST_TA", "BANK_ID,BANK_TYPE_ID,CONTRACT_ID,PC_CUST_NB,SALES_NB,SC_CUST_NB,SC_CUST_NB"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("IP_ACCT_NB", new CryptColumnInfo("IP_ACCT_NB", true, 20, 128, false));
+            CryptTables.Add("GB2B_SALES_LIST_TA", new CryptTableInfo("GB2B_SALES_LIST_TA", 암호화컬럼정보, false, "PK_GB2B_SALES_LIST_TA", "BANK_ID,BANK_TYPE_ID,CONTRACT_ID,PC_CUST_NB,SALES_NB,SC_CUST_NB,SC_CUST_NB"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, false));
-            다국어컬럼정보.Add("BEARER_ACCT_NB", new CryptColumnInfo("BEARER_ACCT_NB", true, 20, 128, false));
-            CryptTables.Add("GEB_UNOTE_ISSU", new CryptTableInfo("GEB_UNOTE_ISSU", 다국어컬럼정보, false, "PK_GEB_UNOTE_ISSU_NEW", "BILL_NB,CO_REG_NB,CONTRACT_ID,DIV_NB"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, false));
+            암호화컬럼정보.Add("BEARER_ACCT_NB", new CryptColumnInfo("BEARER_ACCT_NB", true, 20, 128, false));
+            CryptTables.Add("GEB_UNOTE_ISSU", new CryptTableInfo("GEB_UNOTE_ISSU", 암호화컬럼정보, false, "PK_GEB_UNOTE_ISSU_NEW", "BILL_NB,CO_REG_NB,CONTRACT_ID,DIV_NB"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, false));
-            다국어컬럼정보.Add("BEARER_ACCT_NB", new CryptColumnInfo("BEARER_ACCT_NB", true, 20, 128, false));
-            CryptTables.Add("GEB_UNOTE_RECV", new CryptTableInfo("GEB_UNOTE_RECV", 다국어컬럼정보, false, "PK_GEB_UNOTE_RECV", "BANK_ID,BILL_NB,BILL_PAT_SEQ,CO_REG_NB,CONTRACT_ID"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, false));
+            암호화컬럼정보.Add("BEARER_ACCT_NB", new CryptColumnInfo("BEARER_ACCT_NB", true, 20, 128, false));
+            CryptTables.Add("GEB_UNOTE_RECV", new CryptTableInfo("GEB_UNOTE_RECV", 암호화컬럼정보, false, "PK_GEB_UNOTE_RECV", "BANK_ID,BILL_NB,BILL_PAT_SEQ,CO_REG_NB,CONTRACT_ID"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, false));
-            CryptTables.Add("GEB_UNOTE_BILL_ENDRS", new CryptTableInfo("GEB_UNOTE_BILL_ENDRS", 다국어컬럼정보, false, "PK_GEB_UNOTE_BILL_ENDRS", "BANK_ID,BILL_NB,BILL_PAT_SEQ,CO_REG_NB,CONTRACT_ID,TR_GBN"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, false));
+            CryptTables.Add("GEB_UNOTE_BILL_ENDRS", new CryptTableInfo("GEB_UNOTE_BILL_ENDRS", 암호화컬럼정보, false, "PK_GEB_UNOTE_BILL_ENDRS", "BANK_ID,BILL_NB,BILL_PAT_SEQ,CO_REG_NB,CONTRACT_ID,TR_GBN"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("IP_ACCT_NB", new CryptColumnInfo("IP_ACCT_NB", true, 20, 128, false));
-            CryptTables.Add("GFR", new CryptTableInfo("GFR", 다국어컬럼정보, false, "PK_GFR", "FR_SEQ,ONLINE_INFO_ID"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("IP_ACCT_NB", new CryptColumnInfo("IP_ACCT_NB", true, 20, 128, false));
+            CryptTables.Add("GFR", new CryptTableInfo("GFR", 암호화컬럼정보, false, "PK_GFR", "FR_SEQ,ONLINE_INFO_ID"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("CARD_NB", new CryptColumnInfo("CARD_NB", true, 20, 128, false));
-            CryptTables.Add("GFR_APPR", new CryptTableInfo("GFR_APPR", 다국어컬럼정보, false, "PK_GFR_APPR", "APPR_DATE,APPR_DATE_SEQ,FR_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("CARD_NB", new CryptColumnInfo("CARD_NB", true, 20, 128, false));
+            CryptTables.Add("GFR_APPR", new CryptTableInfo("GFR_APPR", 암호화컬럼정보, false, "PK_GFR_APPR", "APPR_DATE,APPR_DATE_SEQ,FR_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("CARD_NB", new CryptColumnInfo("CARD_NB", true, 20, 128, false));
-            CryptTables.Add("GFR_PC", new CryptTableInfo("GFR_PC", 다국어컬럼정보, false, "PK_GFR_PC", "FR_SEQ,PC_DATE,PC_NB_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("CARD_NB", new CryptColumnInfo("CARD_NB", true, 20, 128, false));
+            CryptTables.Add("GFR_PC", new CryptTableInfo("GFR_PC", 암호화컬럼정보, false, "PK_GFR_PC", "FR_SEQ,PC_DATE,PC_NB_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
-            CryptTables.Add("GZERO_APPR", new CryptTableInfo("GZERO_APPR", 다국어컬럼정보, true, "PK_GZERO_APPR", "ZERO_INST_ID,CO_REG_NB,ACCT_NB,APPR_DATE,KFTC_APPR_NB,CANCEL_YN"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
+            CryptTables.Add("GZERO_APPR", new CryptTableInfo("GZERO_APPR", 암호화컬럼정보, true, "PK_GZERO_APPR", "ZERO_INST_ID,CO_REG_NB,ACCT_NB,APPR_DATE,KFTC_APPR_NB,CANCEL_YN"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("GTAX_TEL_NB", new CryptColumnInfo("GTAX_TEL_NB", true, 20, 128, false));
-            CryptTables.Add("GTAX_INFO", new CryptTableInfo("GTAX_INFO", 다국어컬럼정보, false, "PK_GTAX_INFO", "CONTRACT_ID,GTAX_MEMID,GTAX_REG_NB"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("GTAX_TEL_NB", new CryptColumnInfo("GTAX_TEL_NB", true, 20, 128, false));
+            CryptTables.Add("GTAX_INFO", new CryptTableInfo("GTAX_INFO", 암호화컬럼정보, false, "PK_GTAX_INFO", "CONTRACT_ID,GTAX_MEMID,GTAX_REG_NB"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("CP_TEL_NB", new CryptColumnInfo("CP_TEL_NB", true, 20, 128, false));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("CP_TEL_NB", new CryptColumnInfo("CP_TEL_NB", true, 20, 128, false));
             // E-mail columns get a larger new size than phone or account numbers in this
             // catalogue: 200 here against 128.
-            다국어컬럼정보.Add("CP_EMAIL", new CryptColumnInfo("CP_EMAIL", true, 100, 200, false));
-            CryptTables.Add("GTAX_COMPANY", new CryptTableInfo("GTAX_COMPANY", 다국어컬럼정보, false, "PK_GTAX_COMPANY_1", "CONTRACT_ID,CP_SEQ,GTAX_REG_NB"));
+            암호화컬럼정보.Add("CP_EMAIL", new CryptColumnInfo("CP_EMAIL", true, 100, 200, false));
+            CryptTables.Add("GTAX_COMPANY", new CryptTableInfo("GTAX_COMPANY", 암호화컬럼정보, false, "PK_GTAX_COMPANY_1", "CONTRACT_ID,CP_SEQ,GTAX_REG_NB"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("CHRG_HP_NB", new CryptColumnInfo("CHRG_HP_NB", true, 100, 128, false));
-            다국어컬럼정보.Add("CHRG_EMAIL", new CryptColumnInfo("CHRG_EMAIL", true, 100, 200, false));
-            CryptTables.Add("GTAX_CHRG", new CryptTableInfo("GTAX_CHRG", 다국어컬럼정보, false, "PK_GTAX_CHRG_1", "CHRG_SEQ,CONTRACT_ID,CP_SEQ,GTAX_REG_NB"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("CHRG_HP_NB", new CryptColumnInfo("CHRG_HP_NB", true, 100, 128, false));
+            암호화컬럼정보.Add("CHRG_EMAIL", new CryptColumnInfo("CHRG_EMAIL", true, 100, 200, false));
+            CryptTables.Add("GTAX_CHRG", new CryptTableInfo("GTAX_CHRG", 암호화컬럼정보, false, "PK_GTAX_CHRG_1", "CHRG_SEQ,CONTRACT_ID,CP_SEQ,GTAX_REG_NB"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("SUPPLIER_CELL_NB", new CryptColumnInfo("SUPPLIER_CELL_NB", true, 20, 128, false));
-            다국어컬럼정보.Add("SUPPLIER_EMAIL", new CryptColumnInfo("SUPPLIER_EMAIL", true, 100, 200, false));
-            다국어컬럼정보.Add("DEMANDER_CELL_NB1", new CryptColumnInfo("DEMANDER_CELL_NB1", true, 20, 128, false));
-            다국어컬럼정보.Add("DEMANDER_CELL_NB2", new CryptColumnInfo("DEMANDER_CELL_NB2", true, 20, 200, false));
-            다국어컬럼정보.Add("DEMANDER_EMAIL1", new CryptColumnInfo("DEMANDER_EMAIL1", true, 100, 200, true));
-            다국어컬럼정보.Add("DEMANDER_EMAIL2", new CryptColumnInfo("DEMANDER_EMAIL2", true, 100, 200, false));
-            CryptTables.Add("GTAX_EXEC", new CryptTableInfo("GTAX_EXEC", 다국어컬럼정보, false, "PK_GTAX_EXEC", "CONTRACT_ID,GTAX_REG_NB,ISSUE_GBN,REG_DATE,REG_DATE_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("SUPPLIER_CELL_NB", new CryptColumnInfo("SUPPLIER_CELL_NB", true, 20, 128, false));
+            암호화컬럼정보.Add("SUPPLIER_EMAIL", new CryptColumnInfo("SUPPLIER_EMAIL", true, 100, 200, false));
+            암호화컬럼정보.Add("DEMANDER_CELL_NB1", new CryptColumnInfo("DEMANDER_CELL_NB1", true, 20, 128, false));
+            암호화컬럼정보.Add("DEMANDER_CELL_NB2", new CryptColumnInfo("DEMANDER_CELL_NB2", true, 20, 200, false));
+            암호화컬럼정보.Add("DEMANDER_EMAIL1", new CryptColumnInfo("DEMANDER_EMAIL1", true, 100, 200, true));
+            암호화컬럼정보.Add("DEMANDER_EMAIL2", new CryptColumnInfo("DEMANDER_EMAIL2", true, 100, 200, false));
+            CryptTables.Add("GTAX_EXEC", new CryptTableInfo("GTAX_EXEC", 암호화컬럼정보, false, "PK_GTAX_EXEC", "CONTRACT_ID,GTAX_REG_NB,ISSUE_GBN,REG_DATE,REG_DATE_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("TEL_NB", new CryptColumnInfo("TEL_NB", true, 20, 128, false));
-            다국어컬럼정보.Add("CELL_NB", new CryptColumnInfo("CELL_NB", true, 20, 200, false));
-            다국어컬럼정보.Add("EMAIL", new CryptColumnInfo("EMAIL", true, 40, 128, true));
-            CryptTables.Add("GCLIENT", new CryptTableInfo("GCLIENT", 다국어컬럼정보, false, "PK_GCLIENT", "CLIENT_SEQ,CONTRACT_ID"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("TEL_NB", new CryptColumnInfo("TEL_NB", true, 20, 128, false));
+            암호화컬럼정보.Add("CELL_NB", new CryptColumnInfo("CELL_NB", true, 20, 200, false));
+            암호화컬럼정보.Add("EMAIL", new CryptColumnInfo("EMAIL", true, 40, 128, true));
+            CryptTables.Add("GCLIENT", new CryptTableInfo("GCLIENT", 암호화컬럼정보, false, "PK_GCLIENT", "CLIENT_SEQ,CONTRACT_ID"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("CARD_NB", new CryptColumnInfo("CARD_NB", true, 20, 128, true));
-            CryptTables.Add("GCARD_USAGE", new CryptTableInfo("GCARD_USAGE", 다국어컬럼정보, false, "PK_GCARD_USAGE", "USAGE_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("CARD_NB", new CryptColumnInfo("CARD_NB", true, 20, 128, true));
+            CryptTables.Add("GCARD_USAGE", new CryptTableInfo("GCARD_USAGE", 암호화컬럼정보, false, "PK_GCARD_USAGE", "USAGE_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("SUPPLIER_EMAIL1", new CryptColumnInfo("SUPPLIER_EMAIL1", true, 40, 200, false));
-            다국어컬럼정보.Add("DEMANDER_EMAIL1", new CryptColumnInfo("DEMANDER_EMAIL1", true, 40, 200, false));
-            다국어컬럼정보.Add("DEMANDER_EMAIL2", new CryptColumnInfo("DEMANDER_EMAIL2", true, 40, 200, false));
-            CryptTables.Add("GTAXINVOICE", new CryptTableInfo("GTAXINVOICE", 다국어컬럼정보, false, "PK_GTAXINVOICE", "ISSUE_GBN,ONLINE_INFO_ID,REG_DATE,REG_DATE_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("SUPPLIER_EMAIL1", new CryptColumnInfo("SUPPLIER_EMAIL1", true, 40, 200, false));
+            암호화컬럼정보.Add("DEMANDER_EMAIL1", new CryptColumnInfo("DEMANDER_EMAIL1", true, 40, 200, false));
+            암호화컬럼정보.Add("DEMANDER_EMAIL2", new CryptColumnInfo("DEMANDER_EMAIL2", true, 40, 200, false));
+            CryptTables.Add("GTAXINVOICE", new CryptTableInfo("GTAXINVOICE", 암호화컬럼정보, false, "PK_GTAXINVOICE", "ISSUE_GBN,ONLINE_INFO_ID,REG_DATE,REG_DATE_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("SUPL_CHRG_PHNO", new CryptColumnInfo("SUPL_CHRG_PHNO", true, 20, 128, false));
-            다국어컬럼정보.Add("SUPL_CHRG_EMAIL", new CryptColumnInfo("SUPL_CHRG_EMAIL", true, 50, 200, false));
-            CryptTables.Add("GTAXINVOICE_SUPL_INFO", new CryptTableInfo("GTAXINVOICE_SUPL_INFO", 다국어컬럼정보, false, "PK_GTAXINVOICE_SUPL_INFO", "SUPL_BIZNO,SUPL_OWNER_BIZNO"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("SUPL_CHRG_PHNO", new CryptColumnInfo("SUPL_CHRG_PHNO", true, 20, 128, false));
+            암호화컬럼정보.Add("SUPL_CHRG_EMAIL", new CryptColumnInfo("SUPL_CHRG_EMAIL", true, 50, 200, false));
+            CryptTables.Add("GTAXINVOICE_SUPL_INFO", new CryptTableInfo("GTAXINVOICE_SUPL_INFO", 암호화컬럼정보, false, "PK_GTAXINVOICE_SUPL_INFO", "SUPL_BIZNO,SUPL_OWNER_BIZNO"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("NO_GATHER", new CryptColumnInfo("NO_GATHER", true, 20, 128, false));
-            CryptTables.Add("GKWLAND_VIRT_ACCOUNT", new CryptTableInfo("GKWLAND_VIRT_ACCOUNT", 다국어컬럼정보, false, "PK_GKWLAND_VIRT_ACCOUNT", "NO_ACCOUNT"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("NO_GATHER", new CryptColumnInfo("NO_GATHER", true, 20, 128, false));
+            CryptTables.Add("GKWLAND_VIRT_ACCOUNT", new CryptTableInfo("GKWLAND_VIRT_ACCOUNT", 암호화컬럼정보, false, "PK_GKWLAND_VIRT_ACCOUNT", "NO_ACCOUNT"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("ACCT_PWD", new CryptColumnInfo("ACCT_PWD", false, 128, 128, false));
-            CryptTables.Add("GFB_ACCT", new CryptTableInfo("GFB_ACCT", 다국어컬럼정보, true, "PK_GFB_ACCT", "ACCT_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("ACCT_PWD", new CryptColumnInfo("ACCT_PWD", false, 128, 128, false));
+            CryptTables.Add("GFB_ACCT", new CryptTableInfo("GFB_ACCT", 암호화컬럼정보, true, "PK_GFB_ACCT", "ACCT_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("TR_ACCT_NB", new CryptColumnInfo("TR_ACCT_NB", true, 20, 128, false));
-            CryptTables.Add("GFB_ACCT_TR", new CryptTableInfo("GFB_ACCT_TR", 다국어컬럼정보, true, "PK_GFB_ACCT_TR", "FB_BANK_ID,FB_CO_CD,ACCT_NB,TR_DATE,TR_DATE_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("TR_ACCT_NB", new CryptColumnInfo("TR_ACCT_NB", true, 20, 128, false));
+            CryptTables.Add("GFB_ACCT_TR", new CryptTableInfo("GFB_ACCT_TR", 암호화컬럼정보, true, "PK_GFB_ACCT_TR", "FB_BANK_ID,FB_CO_CD,ACCT_NB,TR_DATE,TR_DATE_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("TR_ACCT_NB", new CryptColumnInfo("TR_ACCT_NB", true, 20, 128, false));
-            CryptTables.Add("GFB_ACCT_TR_ERR", new CryptTableInfo("GFB_ACCT_TR_ERR", 다국어컬럼정보, true, "PK_GFB_ACCT_TR_ERR", "FB_BANK_ID,FB_CO_CD,ACCT_NB,TR_DATE,TR_DATE_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("TR_ACCT_NB", new CryptColumnInfo("TR_ACCT_NB", true, 20, 128, false));
+            CryptTables.Add("GFB_ACCT_TR_ERR", new CryptTableInfo("GFB_ACCT_TR_ERR", 암호화컬럼정보, true, "PK_GFB_ACCT_TR_ERR", "FB_BANK_ID,FB_CO_CD,ACCT_NB,TR_DATE,TR_DATE_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
-            CryptTables.Add("GFB_ACCT_TRAN_SUM", new CryptTableInfo("GFB_ACCT_TRAN_SUM", 다국어컬럼정보, true, "PK_GFB_ACCT_TRAN_SUM", "FB_BANK_ID,FB_CO_CD,ACCT_NB,TR_DATE"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
+            CryptTables.Add("GFB_ACCT_TRAN_SUM", new CryptTableInfo("GFB_ACCT_TRAN_SUM", 암호화컬럼정보, true, "PK_GFB_ACCT_TRAN_SUM", "FB_BANK_ID,FB_CO_CD,ACCT_NB,TR_DATE"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("JA_ACCT_NB", new CryptColumnInfo("JA_ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("MO_ACCT_NB", new CryptColumnInfo("MO_ACCT_NB", true, 20, 128, true));
-            CryptTables.Add("GFB_SWEEP_DTL", new CryptTableInfo("GFB_SWEEP_DTL", 다국어컬럼정보, false, "PK_GFB_SWEEP_DTL", "SWEEP_DTL_SEQ,SWEEP_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("JA_ACCT_NB", new CryptColumnInfo("JA_ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("MO_ACCT_NB", new CryptColumnInfo("MO_ACCT_NB", true, 20, 128, true));
+            CryptTables.Add("GFB_SWEEP_DTL", new CryptTableInfo("GFB_SWEEP_DTL", 암호화컬럼정보, false, "PK_GFB_SWEEP_DTL", "SWEEP_DTL_SEQ,SWEEP_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("JA_ACCT_NB", new CryptColumnInfo("JA_ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("MO_ACCT_NB", new CryptColumnInfo("MO_ACCT_NB", true, 20, 128, true));
-            CryptTables.Add("GFB_SWEEP_EXEC_DTL", new CryptTableInfo("GFB_SWEEP_EXEC_DTL", 다국어컬럼정보, false, "PK_GFB_SWEEP_EXEC_DTL", "SWEEP_EXEC_DTL_SEQ,SWEEP_EXEC_SEQ,SWEEP_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("JA_ACCT_NB", new CryptColumnInfo("JA_ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("MO_ACCT_NB", new CryptColumnInfo("MO_ACCT_NB", true, 20, 128, true));
+            CryptTables.Add("GFB_SWEEP_EXEC_DTL", new CryptTableInfo("GFB_SWEEP_EXEC_DTL", 암호화컬럼정보, false, "PK_GFB_SWEEP_EXEC_DTL", "SWEEP_EXEC_DTL_SEQ,SWEEP_EXEC_SEQ,SWEEP_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("JI_ACCT_NB", new CryptColumnInfo("JI_ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("IP_ACCT_NB", new CryptColumnInfo("IP_ACCT_NB", true, 20, 128, true));
-            CryptTables.Add("GFB_TRAN_DTL", new CryptTableInfo("GFB_TRAN_DTL", 다국어컬럼정보, false, "PK_GFB_TRAN_DTL", "TRAN_DTL_SEQ,TRAN_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("JI_ACCT_NB", new CryptColumnInfo("JI_ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("IP_ACCT_NB", new CryptColumnInfo("IP_ACCT_NB", true, 20, 128, true));
+            CryptTables.Add("GFB_TRAN_DTL", new CryptTableInfo("GFB_TRAN_DTL", 암호화컬럼정보, false, "PK_GFB_TRAN_DTL", "TRAN_DTL_SEQ,TRAN_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("JI_ACCT_NB", new CryptColumnInfo("JI_ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("IP_ACCT_NB", new CryptColumnInfo("IP_ACCT_NB", true, 20, 128, true));
-            CryptTables.Add("GFB_TRAN_EXEC_DTL", new CryptTableInfo("GFB_TRAN_EXEC_DTL", 다국어컬럼정보, false, "PK_GFB_TRAN_EXEC_DTL", "TRAN_EXEC_DTL_SEQ,TRAN_EXEC_SEQ,TRAN_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("JI_ACCT_NB", new CryptColumnInfo("JI_ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("IP_ACCT_NB", new CryptColumnInfo("IP_ACCT_NB", true, 20, 128, true));
+            CryptTables.Add("GFB_TRAN_EXEC_DTL", new CryptTableInfo("GFB_TRAN_EXEC_DTL", 암호화컬럼정보, false, "PK_GFB_TRAN_EXEC_DTL", "TRAN_EXEC_DTL_SEQ,TRAN_EXEC_SEQ,TRAN_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("ACCT_PWD", new CryptColumnInfo("ACCT_PWD", false, 128, 128, false));
-            CryptTables.Add("GSECU", new CryptTableInfo("GSECU", 다국어컬럼정보, false, "PK_GSECURITY", "ACCT_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("ACCT_PWD", new CryptColumnInfo("ACCT_PWD", false, 128, 128, false));
+            CryptTables.Add("GSECU", new CryptTableInfo("GSECU", 암호화컬럼정보, false, "PK_GSECURITY", "ACCT_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("JA_ACCT_NB", new CryptColumnInfo("JA_ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("MO_ACCT_NB", new CryptColumnInfo("MO_ACCT_NB", true, 20, 128, true));
-            CryptTables.Add("GSECU_SWEEP_DTL", new CryptTableInfo("GSECU_SWEEP_DTL", 다국어컬럼정보, false, "PK_GSECU_SWEEP_DTL", "SWEEP_DTL_SEQ,SWEEP_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("JA_ACCT_NB", new CryptColumnInfo("JA_ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("MO_ACCT_NB", new CryptColumnInfo("MO_ACCT_NB", true, 20, 128, true));
+            CryptTables.Add("GSECU_SWEEP_DTL", new CryptTableInfo("GSECU_SWEEP_DTL", 암호화컬럼정보, false, "PK_GSECU_SWEEP_DTL", "SWEEP_DTL_SEQ,SWEEP_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("JA_ACCT_NB", new CryptColumnInfo("JA_ACCT_NB", true, 20, 128, true));
-            다국어컬럼정보.Add("MO_ACCT_NB", new CryptColumnInfo("MO_ACCT_NB", true, 20, 128, true));
-            CryptTables.Add("GSECU_SWEEP_EXEC_DTL", new CryptTableInfo("GSECU_SWEEP_EXEC_DTL", 다국어컬럼정보, false, "PK_GSECU_SWEEP_EXEC_DTL", "SWEEP_EXEC_DTL_SEQ,SWEEP_EXEC_SEQ,SWEEP_SEQ"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("JA_ACCT_NB", new CryptColumnInfo("JA_ACCT_NB", true, 20, 128, true));
+            암호화컬럼정보.Add("MO_ACCT_NB", new CryptColumnInfo("MO_ACCT_NB", true, 20, 128, true));
+            CryptTables.Add("GSECU_SWEEP_EXEC_DTL", new CryptTableInfo("GSECU_SWEEP_EXEC_DTL", 암호화컬럼정보, false, "PK_GSECU_SWEEP_EXEC_DTL", "SWEEP_EXEC_DTL_SEQ,SWEEP_EXEC_SEQ,SWEEP_SEQ"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("CARD_NO", new CryptColumnInfo("CARD_NO", true, 16, 128, true));
-            다국어컬럼정보.Add("SETT_ACCT_NO", new CryptColumnInfo("SETT_ACCT_NO", true, 20, 128, false));
-            다국어컬럼정보.Add("MEMB_TEL", new CryptColumnInfo("MEMB_TEL", true, 14, 128, false));
-            다국어컬럼정보.Add("BEFORE_CARD", new CryptColumnInfo("BEFORE_CARD", true, 16, 128, false));
-            CryptTables.Add("GKSNET_CARD", new CryptTableInfo("GKSNET_CARD", 다국어컬럼정보, true, "PK_GKSNET_CARD", "CARD_INI,CARD_NO"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("CARD_NO", new CryptColumnInfo("CARD_NO", true, 16, 128, true));
+            암호화컬럼정보.Add("SETT_ACCT_NO", new CryptColumnInfo("SETT_ACCT_NO", true, 20, 128, false));
+            암호화컬럼정보.Add("MEMB_TEL", new CryptColumnInfo("MEMB_TEL", true, 14, 128, false));
+            암호화컬럼정보.Add("BEFORE_CARD", new CryptColumnInfo("BEFORE_CARD", true, 16, 128, false));
+            CryptTables.Add("GKSNET_CARD", new CryptTableInfo("GKSNET_CARD", 암호화컬럼정보, true, "PK_GKSNET_CARD", "CARD_INI,CARD_NO"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("CARD_NO", new CryptColumnInfo("CARD_NO", true, 16, 128, true));
-            CryptTables.Add("GKSNET_CARD_APPR", new CryptTableInfo("GKSNET_CARD_APPR", 다국어컬럼정보, true, "PK_GKSNET_CARD_APPR", "CARD_INI,CARD_NO,APPR_NO,TRANS_DATE"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("CARD_NO", new CryptColumnInfo("CARD_NO", true, 16, 128, true));
+            CryptTables.Add("GKSNET_CARD_APPR", new CryptTableInfo("GKSNET_CARD_APPR", 암호화컬럼정보, true, "PK_GKSNET_CARD_APPR", "CARD_INI,CARD_NO,APPR_NO,TRANS_DATE"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("CARD_NO", new CryptColumnInfo("CARD_NO", true, 16, 128, true));
-            CryptTables.Add("GKSNET_CARD_BILL", new CryptTableInfo("GKSNET_CARD_BILL", 다국어컬럼정보, true, "PK_GKSNET_CARD_BILL", "CARD_INI,CARD_NO,SETT_DATE,BIL_TYPE,COLL_NO"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("CARD_NO", new CryptColumnInfo("CARD_NO", true, 16, 128, true));
+            CryptTables.Add("GKSNET_CARD_BILL", new CryptTableInfo("GKSNET_CARD_BILL", 암호화컬럼정보, true, "PK_GKSNET_CARD_BILL", "CARD_INI,CARD_NO,SETT_DATE,BIL_TYPE,COLL_NO"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("CARD_NO", new CryptColumnInfo("CARD_NO", true, 16, 128, true));
-            CryptTables.Add("GKSNET_CARD_BUY", new CryptTableInfo("GKSNET_CARD_BUY", 다국어컬럼정보, true, "PK_GKSNET_CARD_BUY", "CARD_INI,CARD_NO,PURCH_DATE,COLL_NO"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("CARD_NO", new CryptColumnInfo("CARD_NO", true, 16, 128, true));
+            CryptTables.Add("GKSNET_CARD_BUY", new CryptTableInfo("GKSNET_CARD_BUY", 암호화컬럼정보, true, "PK_GKSNET_CARD_BUY", "CARD_INI,CARD_NO,PURCH_DATE,COLL_NO"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("CARD_NO", new CryptColumnInfo("CARD_NO", true, 16, 128, true));
-            CryptTables.Add("GKSNET_CARD_LIMIT", new CryptTableInfo("GKSNET_CARD_LIMIT", 다국어컬럼정보, true, "PK_GKSNET_CARD_LIMIT", "CARD_INI,CARD_NO,TYPE_DVCD"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("CARD_NO", new CryptColumnInfo("CARD_NO", true, 16, 128, true));
+            CryptTables.Add("GKSNET_CARD_LIMIT", new CryptTableInfo("GKSNET_CARD_LIMIT", 암호화컬럼정보, true, "PK_GKSNET_CARD_LIMIT", "CARD_INI,CARD_NO,TYPE_DVCD"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("CARD_NO", new CryptColumnInfo("CARD_NO", true, 16, 128, true));
-            CryptTables.Add("GKSNET_CARD_ONLINE_INFO", new CryptTableInfo("GKSNET_CARD_ONLINE_INFO", 다국어컬럼정보, true, "PK_GKSNET_CARD_ONLINE_INFO", "CARD_INI,CARD_NO,ONLINE_INFO_ID,BANK_USER_ID"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("CARD_NO", new CryptColumnInfo("CARD_NO", true, 16, 128, true));
+            CryptTables.Add("GKSNET_CARD_ONLINE_INFO", new CryptTableInfo("GKSNET_CARD_ONLINE_INFO", 암호화컬럼정보, true, "PK_GKSNET_CARD_ONLINE_INFO", "CARD_INI,CARD_NO,ONLINE_INFO_ID,BANK_USER_ID"));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("CARD_NO", new CryptColumnInfo("CARD_NO", true, 16, 128, true));
-            CryptTables.Add("GKSNET_GROUP_CARD", new CryptTableInfo("GKSNET_GROUP_CARD", 다국어컬럼정보));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("CARD_NO", new CryptColumnInfo("CARD_NO", true, 16, 128, true));
+            CryptTables.Add("GKSNET_GROUP_CARD", new CryptTableInfo("GKSNET_GROUP_CARD", 암호화컬럼정보));
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("CORP_ACC_NO", new CryptColumnInfo("CORP_ACC_NO", true, 15, 128, false));
-            CryptTables.Add("GKSNET_VR_TRADE", new CryptTableInfo("GKSNET_VR_TRADE", 다국어컬럼정보, false, "PK_GKSNET_VACC", "BANK_CODE,COMP_CODE,DEAL_DATE,SEQ_NO"));
-
-
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 16, 128, false));
-            CryptTables.Add("GFB_P2P_IP", new CryptTableInfo("GFB_P2P_IP", 다국어컬럼정보, false, "PK_GFB_P2P_IP", "FB_SEQ,PARTNER_CD,SR_DATE"));
-
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 16, 128, false));
-            CryptTables.Add("GFB_P2P_IP_CANCEL", new CryptTableInfo("GFB_P2P_IP_CANCEL", 다국어컬럼정보, false, "PK_GFB_P2P_IP_CANCEL", "FB_SEQ,PARTNER_CD,SR_DATE"));
-
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("DCA_IP_ACCT_NB", new CryptColumnInfo("DCA_IP_ACCT_NB", true, 20, 128, true));
-            CryptTables.Add("GFB_P2P_DC_IP", new CryptTableInfo("GFB_P2P_DC_IP", 다국어컬럼정보, false, "PK_GFB_P2P_DC_IP", "FB_SEQ,PARTNER_CD,SR_DATE"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("CORP_ACC_NO", new CryptColumnInfo("CORP_ACC_NO", true, 15, 128, false));
+            CryptTables.Add("GKSNET_VR_TRADE", new CryptTableInfo("GKSNET_VR_TRADE", 암호화컬럼정보, false, "PK_GKSNET_VACC", "BANK_CODE,COMP_CODE,DEAL_DATE,SEQ_NO"));
 
 
-            다국어컬럼정보 = new Dictionary<string, CryptColumnInfo>();
-            다국어컬럼정보.Add("PWD", new CryptColumnInfo("PWD", false, 128, 128, false));
-            다국어컬럼정보.Add("SAP_PASSWORD", new CryptColumnInfo("SAP_PASSWORD", false, 128, 128, false));
-            다국어컬럼정보.Add("AMARANTH_PW", new CryptColumnInfo("AMARANTH_PW", false, 128, 128, false));
-            CryptTables.Add("GERP_DSN_INFO", new CryptTableInfo("GERP_DSN_INFO", 다국어컬럼정보, false, "PK_GERP_DSN_INFO", "CONTRACT_ID"));
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 16, 128, false));
+            CryptTables.Add("GFB_P2P_IP", new CryptTableInfo("GFB_P2P_IP", 암호화컬럼정보, false, "PK_GFB_P2P_IP", "FB_SEQ,PARTNER_CD,SR_DATE"));
+
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("ACCT_NB", new CryptColumnInfo("ACCT_NB", true, 16, 128, false));
+            CryptTables.Add("GFB_P2P_IP_CANCEL", new CryptTableInfo("GFB_P2P_IP_CANCEL", 암호화컬럼정보, false, "PK_GFB_P2P_IP_CANCEL", "FB_SEQ,PARTNER_CD,SR_DATE"));
+
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("DCA_IP_ACCT_NB", new CryptColumnInfo("DCA_IP_ACCT_NB", true, 20, 128, true));
+            CryptTables.Add("GFB_P2P_DC_IP", new CryptTableInfo("GFB_P2P_DC_IP", 암호화컬럼정보, false, "PK_GFB_P2P_DC_IP", "FB_SEQ,PARTNER_CD,SR_DATE"));
+
+
+            암호화컬럼정보 = new Dictionary<string, CryptColumnInfo>();
+            암호화컬럼정보.Add("PWD", new CryptColumnInfo("PWD", false, 128, 128, false));
+            암호화컬럼정보.Add("SAP_PASSWORD", new CryptColumnInfo("SAP_PASSWORD", false, 128, 128, false));
+            암호화컬럼정보.Add("AMARANTH_PW", new CryptColumnInfo("AMARANTH_PW", false, 128, 128, false));
+            CryptTables.Add("GERP_DSN_INFO", new CryptTableInfo("GERP_DSN_INFO", 암호화컬럼정보, false, "PK_GERP_DSN_INFO", "CONTRACT_ID"));
 
             // One list of cipher choices feeds all three combo boxes. "value" is what the crypto
             // provider and the settings service receive, and "key" is the label shown. Index 0 is
