@@ -4,7 +4,6 @@ using NewInsManager.RENSANEX.Common.Utility;
 using NewInsManager.RENSANEX.Global;
 using NewInsManager.Screen.Base;
 using System;
-using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
@@ -73,17 +72,13 @@ namespace NewInsManager.Screen
 
         public void InitCboContractId()
         {
-          ComboBox cboContractId = this.cboContractId;
-          DataTable dataTable1 = new DataTable();
-          dataTable1.Columns.Add("display");
-          dataTable1.Columns.Add("value");
-          dataTable1.Rows.Add((object) "- 전체 -", (object) string.Empty);
-          DataTable dataTable2 = dataTable1;
-          cboContractId.DisplayMember = "display";
-          cboContractId.ValueMember = "value";
-          ComboBox comboBox = cboContractId;
-          DataTable dataTable3 = dataTable2;
-          comboBox.DataSource = (object) dataTable3;
+            DataTable dataTable = new DataTable();
+            dataTable.Columns.Add("display");
+            dataTable.Columns.Add("value");
+            dataTable.Rows.Add("- 전체 -", string.Empty);
+            this.cboContractId.DisplayMember = "display";
+            this.cboContractId.ValueMember = "value";
+            this.cboContractId.DataSource = dataTable;
         }
 
         private void UpdateCboContractIdProc()
@@ -103,23 +98,23 @@ namespace NewInsManager.Screen
             table.Columns.Add("value");
             if (dataTable.Rows.Count <= 0)
                 return;
-            DataRow row1 = table.NewRow();
-            row1["display"] = (object)"- 전체 -";
-            row1["value"] = (object)string.Empty;
-            table.Rows.InsertAt(row1, 0);
-            foreach (DataRow row2 in (InternalDataCollectionBase) dataTable.Rows)
+            DataRow allRow = table.NewRow();
+            allRow["display"] = "- 전체 -";
+            allRow["value"] = string.Empty;
+            table.Rows.InsertAt(allRow, 0);
+            foreach (DataRow row in dataTable.Rows)
             {
-                DataRow row3 = table.NewRow();
-                row3["display"] = (object)row2["contract_id"].ToString();
-                row3["value"] = (object)row2["contract_id"].ToString();
-                table.Rows.Add(row3);
+                DataRow newRow = table.NewRow();
+                newRow["display"] = row["contract_id"].ToString();
+                newRow["value"] = row["contract_id"].ToString();
+                table.Rows.Add(newRow);
             }
-            this.cboContractId.DataSource = (object)table;
+            this.cboContractId.DataSource = table;
         }
 
         private DataTable GetDBContractId()
         {
-            DataSet dataSet = (DataSet) null;
+            DataSet dataSet = null;
             ObjectDictionary input = new ObjectDictionary();
             // A failed or empty lookup throws with the service's last error. This runs from the
             // Load handler, so the exception leaves this screen's load.
@@ -190,7 +185,7 @@ namespace NewInsManager.Screen
             this.dgvLogList.Columns[11].ReadOnly = true;
             this.imageColumn.Width = 50;
             this.imageColumn.HeaderText = "상세";
-            this.dgvLogList.Columns.Add((DataGridViewColumn) this.imageColumn);
+            this.dgvLogList.Columns.Add(this.imageColumn);
             this.dgvLogList.AllowUserToAddRows = false;
             this.dgvLogList.AllowUserToDeleteRows = false;
         }
@@ -295,13 +290,13 @@ namespace NewInsManager.Screen
                 // with the dates currently in the pickers, so changing the combo without searching
                 // again does not change what a detail lookup sends.
                 this._szContractID = this.cboContractId.SelectedValue.ToString();
-                input.Add("contract_id",(object)this._szContractID);
+                input.Add("contract_id", this._szContractID);
                 // The picker text has its dashes removed to get a compact date key, for example a
                 // "yyyy-MM-dd" text of ten characters becomes eight digits. This depends on the
                 // short date format using dashes.
-                input.Add("start_date", (object)this.dtpLogFrom.Text.Replace("-", ""));
-                input.Add("end_date", (object)this.dtpLogTo.Text.Replace("-", ""));
-                input.Add("inquiry_yn", (object)"Y");
+                input.Add("start_date", this.dtpLogFrom.Text.Replace("-", ""));
+                input.Add("end_date", this.dtpLogTo.Text.Replace("-", ""));
+                input.Add("inquiry_yn", "Y");
                 if (GDBService.Execute("설정변경로그조회", input, out dataSet) < 0)
                 {
                     GApplication.MessageBoxStop("설정변경로그조회 중 오류가 발생하였습니다.");
@@ -314,25 +309,25 @@ namespace NewInsManager.Screen
 
                     else
                     {
-                        for (int index1 = 0; index1 < dataTable.Rows.Count; ++index1)
+                        for (int rowIndex = 0; rowIndex < dataTable.Rows.Count; ++rowIndex)
                         {
                             if (this.dgvLogList != null)
                             {
                                 this.dgvLogList.Rows.Add();
-                                for (int index2 = 0; index2 < dataTable.Columns.Count; ++index2)
+                                for (int colIndex = 0; colIndex < dataTable.Columns.Count; ++colIndex)
                                 {
                                     // The "[LOG] 이용자ID " prefix is removed from the message in the
                                     // DataTable itself. It runs inside the column loop, but only
                                     // the first pass changes anything.
-                                    if (dataTable.Rows[index1]["message"].ToString().Contains("[LOG] 이용자ID "))
-                                        dataTable.Rows[index1]["message"] = (object)dataTable.Rows[index1]["message"].ToString().Replace("[LOG] 이용자ID ", "");
+                                    if (dataTable.Rows[rowIndex]["message"].ToString().Contains("[LOG] 이용자ID "))
+                                        dataTable.Rows[rowIndex]["message"] = dataTable.Rows[rowIndex]["message"].ToString().Replace("[LOG] 이용자ID ", "");
                                     // Values are copied by position, so the query's result columns
                                     // must come in the same order as the grid columns in InitGrid:
                                     // log_date, log_time, contract_id, bank_user_id, user_ip,
                                     // message, the four config_info columns, menu_name, menu_id. A
                                     // result with more than twelve columns would spill into the
                                     // image column and beyond.
-                                    this.dgvLogList[index2, index1].Value = (object)dataTable.Rows[index1][index2].ToString();
+                                    this.dgvLogList[colIndex, rowIndex].Value = dataTable.Rows[rowIndex][colIndex].ToString();
                                 }
                             }
                         }
@@ -437,8 +432,7 @@ namespace NewInsManager.Screen
                 }
                 else
                 {
-                    string str = this.tbXmlInfo.Text;
-                    this.MakeTree(str);
+                    this.MakeTree(this.tbXmlInfo.Text);
                     // MakeTree has added at least one section node at this point, so the first
                     // root node serves as the top when none is scrolled into view yet.
                     if (this.treeView.TopNode == null)
@@ -470,9 +464,9 @@ namespace NewInsManager.Screen
                 if (e.RowIndex < 0)
                     return;
                 ObjectDictionary obInput = new ObjectDictionary();
-                obInput.Add("contract_id", (object)this._szContractID);
-                obInput.Add("start_date", (object)this.dtpLogFrom.Text.Replace("-", ""));
-                obInput.Add("end_date", (object)this.dtpLogTo.Text.Replace("-", ""));
+                obInput.Add("contract_id", this._szContractID);
+                obInput.Add("start_date", this.dtpLogFrom.Text.Replace("-", ""));
+                obInput.Add("end_date", this.dtpLogTo.Text.Replace("-", ""));
                 // The row's raw log_time, together with the contract id and the date range,
                 // identifies the entry to fetch. The cell still holds the unformatted value,
                 // because CellFormatting changes only what is displayed.
@@ -513,22 +507,22 @@ namespace NewInsManager.Screen
                     // become the grid columns.
                     string sectionName = this._xmlRound.GetSectionNames().GetValue(0).ToString();
                     this.tbSection.Text = sectionName;
-                    string[] entryNames2 = this._xmlRound.GetEntryNames(sectionName);
-                    string str = this._xmlRound.GetValue(sectionName, entryNames2[0]).ToString();
+                    string[] entryNames = this._xmlRound.GetEntryNames(sectionName);
+                    string headerXml = this._xmlRound.GetValue(sectionName, entryNames[0]).ToString();
 
-                    this._xmlHeader.SetStream(str.Trim());
+                    this._xmlHeader.SetStream(headerXml.Trim());
                     int length = this._xmlHeader.GetEntryNames(this._xmlHeader.GetSectionNames()[0].ToString()).Length;
-                    for (int index2 = 0; index2 < length; ++index2)
+                    for (int columnIndex = 0; columnIndex < length; ++columnIndex)
                     {
-                        this.dgvXmlList.Columns.Add(this._xmlHeader.GetEntryNames(this._xmlHeader.GetSectionNames()[0].ToString())[index2].ToString(), this._xmlHeader.GetEntryNames(this._xmlHeader.GetSectionNames()[0].ToString())[index2].ToString());
+                        this.dgvXmlList.Columns.Add(this._xmlHeader.GetEntryNames(this._xmlHeader.GetSectionNames()[0].ToString())[columnIndex].ToString(), this._xmlHeader.GetEntryNames(this._xmlHeader.GetSectionNames()[0].ToString())[columnIndex].ToString());
                         // Width depends on how many columns exist so far. The first four columns
                         // get 183 and any from the fifth on get 100, even when the final count
                         // exceeds four.
                         if (this.dgvXmlList.Columns.Count > 4)
-                            this.dgvXmlList.Columns[index2].Width = 100;
+                            this.dgvXmlList.Columns[columnIndex].Width = 100;
                         else
-                            this.dgvXmlList.Columns[index2].Width = 183;
-                        this.dgvXmlList.Columns[index2].ReadOnly = true;
+                            this.dgvXmlList.Columns[columnIndex].Width = 183;
+                        this.dgvXmlList.Columns[columnIndex].ReadOnly = true;
                     }
                 }
             }
@@ -555,25 +549,25 @@ namespace NewInsManager.Screen
                     {
 
                         string sectionName = this._xmlRound.GetSectionNames().GetValue(0).ToString();
-                        string[] entryNames2 = this._xmlRound.GetEntryNames(sectionName);
-                        for (int index2 = 0; index2 < entryNames2.Length; ++index2)
+                        string[] entryNames = this._xmlRound.GetEntryNames(sectionName);
+                        for (int rowIndex = 0; rowIndex < entryNames.Length; ++rowIndex)
                         {
                             // A fresh reader is used for each row, so values from the previous row
                             // cannot carry over.
                             this._xmlReal = new XmlMemory();
-                            string stream = this._xmlRound.GetValue(sectionName, entryNames2[index2]).ToString().Trim();
+                            string stream = this._xmlRound.GetValue(sectionName, entryNames[rowIndex]).ToString().Trim();
                             this._xmlReal.SetStream(stream);
-                            string index3 = (index2).ToString();
+                            string rowSection = rowIndex.ToString();
                             // Each row document keeps its data under a section named by its
                             // position, "0", "1" and so on. Entry names are matched to the grid
                             // columns by name, so a name missing from the header columns throws
                             // and the remaining rows are not filled.
-                            int length = this._xmlReal.GetEntryNames(index3).Length;
+                            int length = this._xmlReal.GetEntryNames(rowSection).Length;
                             this.dgvXmlList.Rows.Add();
-                            for (int index4 = 0; index4 < length; ++index4)
+                            for (int entryIndex = 0; entryIndex < length; ++entryIndex)
                             {
-                                this.dgvXmlList.Rows[index2].HeaderCell.Value = (object)string.Format("{0}", (object)(index2 + 1));
-                                this.dgvXmlList[this._xmlReal.GetEntryNames(index3)[index4].ToString(), index2].Value = (object)this._xmlReal.GetValue(index3, this._xmlReal.GetEntryNames(index3)[index4].ToString()).ToString();
+                                this.dgvXmlList.Rows[rowIndex].HeaderCell.Value = string.Format("{0}", rowIndex + 1);
+                                this.dgvXmlList[this._xmlReal.GetEntryNames(rowSection)[entryIndex].ToString(), rowIndex].Value = this._xmlReal.GetValue(rowSection, this._xmlReal.GetEntryNames(rowSection)[entryIndex].ToString()).ToString();
                             }
                         }
                     }
@@ -592,9 +586,9 @@ namespace NewInsManager.Screen
             {
                 if (string.IsNullOrEmpty(_getXml))
                     return;
-                XmlMemory _getXml1 = new XmlMemory();
-                _getXml1.SetStream(_getXml);
-                if (this.getTreeView(_getXml1, this.treeView))
+                XmlMemory xml = new XmlMemory();
+                xml.SetStream(_getXml);
+                if (this.getTreeView(xml, this.treeView))
                     return;
                 GApplication.MessageBoxStop("TreeView로 만드는 중 오류가 발생하였습니다.");
             }
@@ -608,30 +602,30 @@ namespace NewInsManager.Screen
         {
             try
             {
-                int length1 = _getXml.GetSectionNames().Length;
-                int num = 0;
-                for (int index1 = 0; index1 < length1; ++index1)
+                int sectionCount = _getXml.GetSectionNames().Length;
+                int entryNodeCount = 0;
+                for (int sectionSeq = 0; sectionSeq < sectionCount; ++sectionSeq)
                 {
-                    TreeNode node1 = treeMain.Nodes.Add(this.getSectionValue(_getXml, index1), "Section Name [ " + this.getSectionValue(_getXml, index1) + " ]", 0, 0);
-                    int length2 = _getXml.GetEntryNames(_getXml.GetSectionNames()[index1]).Length;
-                    for (int entrySeq = 0; entrySeq < length2; ++entrySeq)
+                    TreeNode sectionNode = treeMain.Nodes.Add(this.getSectionValue(_getXml, sectionSeq), "Section Name [ " + this.getSectionValue(_getXml, sectionSeq) + " ]", 0, 0);
+                    int entryCount = _getXml.GetEntryNames(_getXml.GetSectionNames()[sectionSeq]).Length;
+                    for (int entrySeq = 0; entrySeq < entryCount; ++entrySeq)
                     {
                         // An entry whose value contains an XML declaration is itself a nested
                         // document. It is expanded into child nodes instead of being shown as a
                         // plain value.
-                        if (this.getEntryValue(_getXml, index1, entrySeq).Contains("xml version"))
+                        if (this.getEntryValue(_getXml, sectionSeq, entrySeq).Contains("xml version"))
                         {
-                            TreeNode node2 = node1.Nodes.Add(this.getEntryName(_getXml, index1, entrySeq), "Entry Name [ " + this.getEntryName(_getXml, index1, entrySeq) + " ]", 1, 1);
-                            ++num;
-                            XmlMemory _getXml1 = new XmlMemory();
-                            _getXml1.SetStream(this.getEntryValue(_getXml, index1, entrySeq).ToString());
-                            if (!this.getTreeNode(_getXml1, node2, num))
+                            TreeNode entryNode = sectionNode.Nodes.Add(this.getEntryName(_getXml, sectionSeq, entrySeq), "Entry Name [ " + this.getEntryName(_getXml, sectionSeq, entrySeq) + " ]", 1, 1);
+                            ++entryNodeCount;
+                            XmlMemory childXml = new XmlMemory();
+                            childXml.SetStream(this.getEntryValue(_getXml, sectionSeq, entrySeq).ToString());
+                            if (!this.getTreeNode(childXml, entryNode, entryNodeCount))
                                 return false;
                         }
                         else
                         {
-                            TreeNode node3 = node1.Nodes.Add(this.getEntryName(_getXml, index1, entrySeq), "Entry Name [ " + this.getEntryName(_getXml, index1, entrySeq) + " ]  (" + this.getEntryValue(_getXml, index1, entrySeq) + ")", 1, 1);
-                            ++num;
+                            sectionNode.Nodes.Add(this.getEntryName(_getXml, sectionSeq, entrySeq), "Entry Name [ " + this.getEntryName(_getXml, sectionSeq, entrySeq) + " ]  (" + this.getEntryValue(_getXml, sectionSeq, entrySeq) + ")", 1, 1);
+                            ++entryNodeCount;
                         }
                     }
                 }
@@ -656,23 +650,23 @@ namespace NewInsManager.Screen
             {
                 ++untilNodes;
                 {
-                    int length1 = _getXml.GetSectionNames().Length;
-                    int num = 0;
-                    for (; num < length1; ++num)
+                    int sectionCount = _getXml.GetSectionNames().Length;
+                    int sectionSeq = 0;
+                    for (; sectionSeq < sectionCount; ++sectionSeq)
                     {
-                        TreeNode treeNode1 = treeNode.Nodes.Add(this.getSectionValue(_getXml, num), "Data Section Name [ " + this.getSectionValue(_getXml, num) + " ] ", untilNodes, untilNodes);
-                        int length2 = _getXml.GetEntryNames(_getXml.GetSectionNames()[num]).Length;
-                        for (int entrySeq = 0; entrySeq < length2; ++entrySeq)
+                        TreeNode sectionNode = treeNode.Nodes.Add(this.getSectionValue(_getXml, sectionSeq), "Data Section Name [ " + this.getSectionValue(_getXml, sectionSeq) + " ] ", untilNodes, untilNodes);
+                        int entryCount = _getXml.GetEntryNames(_getXml.GetSectionNames()[sectionSeq]).Length;
+                        for (int entrySeq = 0; entrySeq < entryCount; ++entrySeq)
                         {
-                            if (this.getEntryValue(_getXml, num, entrySeq).Contains("xml version"))
+                            if (this.getEntryValue(_getXml, sectionSeq, entrySeq).Contains("xml version"))
                             {
-                                XmlMemory _getXml1 = new XmlMemory();
-                                _getXml1.SetStream(this.getEntryValue(_getXml, num, entrySeq).ToString());
-                                if (!this.getTreeNode(_getXml1, treeNode1, untilNodes + 1))
+                                XmlMemory childXml = new XmlMemory();
+                                childXml.SetStream(this.getEntryValue(_getXml, sectionSeq, entrySeq).ToString());
+                                if (!this.getTreeNode(childXml, sectionNode, untilNodes + 1))
                                     return false;
                             }
                             else
-                                treeNode1.Nodes.Add(this.getEntryName(_getXml, num, entrySeq), this.getEntryName(_getXml, num, entrySeq) + " (" + this.getEntryValue(_getXml, num, entrySeq) + ")", untilNodes + 1, untilNodes + 1);
+                                sectionNode.Nodes.Add(this.getEntryName(_getXml, sectionSeq, entrySeq), this.getEntryName(_getXml, sectionSeq, entrySeq) + " (" + this.getEntryValue(_getXml, sectionSeq, entrySeq) + ")", untilNodes + 1, untilNodes + 1);
                         }
                     }
                 }
@@ -721,14 +715,14 @@ namespace NewInsManager.Screen
         {
             DataGridView dataGridView = (DataGridView)sender;
             int index = e.ColumnIndex;
-            foreach (DataGridViewRow row in (IEnumerable)dataGridView.Rows)
+            foreach (DataGridViewRow row in dataGridView.Rows)
             {
-                row.HeaderCell.Value = (object)string.Format("{0}", (object)(row.Index + 1));
+                row.HeaderCell.Value = string.Format("{0}", row.Index + 1);
             }
             if (index == 0)
-                e.Value = (object)Formatter.Date(e.Value.ToString());
+                e.Value = Formatter.Date(e.Value.ToString());
             else if (index == 1)
-                e.Value = (object)Formatter.Time(e.Value.ToString());
+                e.Value = Formatter.Time(e.Value.ToString());
         }
 
         protected override void Dispose(bool disposing)
@@ -776,10 +770,10 @@ namespace NewInsManager.Screen
             this.panel3.SuspendLayout();
             this.panelTitle.SuspendLayout();
             this.SuspendLayout();
-            this.panelInfo.Controls.Add((Control)this.treeView);
-            this.panelInfo.Controls.Add((Control)this.dgvXmlList);
-            this.panelInfo.Controls.Add((Control)this.tbXmlInfo);
-            this.panelInfo.Controls.Add((Control)this.panel2);
+            this.panelInfo.Controls.Add(this.treeView);
+            this.panelInfo.Controls.Add(this.dgvXmlList);
+            this.panelInfo.Controls.Add(this.tbXmlInfo);
+            this.panelInfo.Controls.Add(this.panel2);
             this.panelInfo.Dock = DockStyle.Fill;
             this.panelInfo.Location = new Point(0, 27);
             this.panelInfo.Name = "panelInfo";
@@ -830,16 +824,16 @@ namespace NewInsManager.Screen
             this.tbXmlInfo.Size = new Size(753, 585);
             this.tbXmlInfo.TabIndex = 1;
             this.tbXmlInfo.Text = "";
-            this.panel2.Controls.Add((Control)this.btn원본);
-            this.panel2.Controls.Add((Control)this.btnBack);
-            this.panel2.Controls.Add((Control)this.btn정렬);
-            this.panel2.Controls.Add((Control)this.btn그리드);
-            this.panel2.Controls.Add((Control)this.tbUserId);
-            this.panel2.Controls.Add((Control)this.label3);
-            this.panel2.Controls.Add((Control)this.tbSection);
-            this.panel2.Controls.Add((Control)this.label2);
-            this.panel2.Controls.Add((Control)this.tbMenuNm);
-            this.panel2.Controls.Add((Control)this.label1);
+            this.panel2.Controls.Add(this.btn원본);
+            this.panel2.Controls.Add(this.btnBack);
+            this.panel2.Controls.Add(this.btn정렬);
+            this.panel2.Controls.Add(this.btn그리드);
+            this.panel2.Controls.Add(this.tbUserId);
+            this.panel2.Controls.Add(this.label3);
+            this.panel2.Controls.Add(this.tbSection);
+            this.panel2.Controls.Add(this.label2);
+            this.panel2.Controls.Add(this.tbMenuNm);
+            this.panel2.Controls.Add(this.label1);
             this.panel2.Dock = DockStyle.Top;
             this.panel2.Location = new Point(0, 0);
             this.panel2.Name = "panel2";
@@ -920,8 +914,8 @@ namespace NewInsManager.Screen
             this.dataYn.TabIndex = 5;
             this.dataYn.Text = "해당 내역이 없습니다.";
             this.dataYn.Visible = false;
-            this.panelMain.Controls.Add((Control)this.dgvLogList);
-            this.panelMain.Controls.Add((Control)this.panel3);
+            this.panelMain.Controls.Add(this.dgvLogList);
+            this.panelMain.Controls.Add(this.panel3);
             this.panelMain.Dock = DockStyle.Fill;
             this.panelMain.Location = new Point(0, 27);
             this.panelMain.Name = "panelMain";
@@ -957,13 +951,13 @@ namespace NewInsManager.Screen
             this.dgvLogList.Size = new Size(753, 585);
             this.dgvLogList.TabIndex = 2;
             this.dgvLogList.CellFormatting += new DataGridViewCellFormattingEventHandler(this.dgvLogList_CellFormatting);
-            this.panel3.Controls.Add((Control)this.cboContractId);
-            this.panel3.Controls.Add((Control)this.label5);
-            this.panel3.Controls.Add((Control)this.label6);
-            this.panel3.Controls.Add((Control)this.dtpLogTo);
-            this.panel3.Controls.Add((Control)this.dtpLogFrom);
-            this.panel3.Controls.Add((Control)this.btnSearch);
-            this.panel3.Controls.Add((Control)this.label7);
+            this.panel3.Controls.Add(this.cboContractId);
+            this.panel3.Controls.Add(this.label5);
+            this.panel3.Controls.Add(this.label6);
+            this.panel3.Controls.Add(this.dtpLogTo);
+            this.panel3.Controls.Add(this.dtpLogFrom);
+            this.panel3.Controls.Add(this.btnSearch);
+            this.panel3.Controls.Add(this.label7);
             this.panel3.Dock = DockStyle.Top;
             this.panel3.Location = new Point(0, 0);
             this.panel3.Name = "panel3";
@@ -1010,7 +1004,7 @@ namespace NewInsManager.Screen
             this.label7.Size = new Size(53, 12);
             this.label7.TabIndex = 3;
             this.label7.Text = "기업번호";
-            this.panelTitle.Controls.Add((Control)this.label8);
+            this.panelTitle.Controls.Add(this.label8);
             this.panelTitle.Dock = DockStyle.Top;
             this.panelTitle.Location = new Point(0, 0);
             this.panelTitle.Name = "panelTitle";
@@ -1028,10 +1022,10 @@ namespace NewInsManager.Screen
             this.AutoScaleDimensions = new SizeF(7f, 12f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(753, 647);
-            this.Controls.Add((Control)this.dataYn);
-            this.Controls.Add((Control)this.panelMain);
-            this.Controls.Add((Control)this.panelInfo);
-            this.Controls.Add((Control)this.panelTitle);
+            this.Controls.Add(this.dataYn);
+            this.Controls.Add(this.panelMain);
+            this.Controls.Add(this.panelInfo);
+            this.Controls.Add(this.panelTitle);
             this.FormBorderStyle = FormBorderStyle.None;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
