@@ -599,13 +599,13 @@ public class F2000 : FormScreenBase
 
         //조회 텍스트박스 검색
         string cboSelectedSearchGbn = GetCboSelectedSearchGbn();
-        string tbSearchText = GetTbSearchText();
+        string searchText = GetTbSearchText();
 
         //뱅킹구분 콤보박스 검색
         string cboSelected구분 = GetCbo구분SelectedValue();
         string cboSelected은행카드 = GetCbo은행카드SelectedValue();
 
-        DataTable dtOnlineInfo = GetDBOnlineInfo(contractId, cboSelectedSearchGbn, tbSearchText, cboSelected구분, cboSelected은행카드);
+        DataTable dtOnlineInfo = GetDBOnlineInfo(contractId, cboSelectedSearchGbn, searchText, cboSelected구분, cboSelected은행카드);
         SetGrdOnlineInfo(dtOnlineInfo);
       }
       catch (Exception ex)
@@ -796,34 +796,34 @@ public class F2000 : FormScreenBase
 
     public void InitCboSearchGbn()
     {
-      var dt1 = new DataTable();
-      dt1.Columns.Add("display");
-      dt1.Columns.Add("value");
-      dt1.Rows.Add("- 선택 - ", "");
-      dt1.Rows.Add("아이디", "online_info_id");
-      dt1.Rows.Add("사업자번호", "co_reg_nb");
+      var dtSearchGbn = new DataTable();
+      dtSearchGbn.Columns.Add("display");
+      dtSearchGbn.Columns.Add("value");
+      dtSearchGbn.Rows.Add("- 선택 - ", "");
+      dtSearchGbn.Rows.Add("아이디", "online_info_id");
+      dtSearchGbn.Rows.Add("사업자번호", "co_reg_nb");
 
       cboSearchGbn.DisplayMember = "display";
       cboSearchGbn.ValueMember = "value";
-      cboSearchGbn.DataSource = dt1;
+      cboSearchGbn.DataSource = dtSearchGbn;
 
-      var dt2 = new DataTable();
-      dt2.Columns.Add("display");
-      dt2.Columns.Add("value");
-      dt2.Rows.Add("- 전체 - ", "");
-      dt2.Rows.Add("은행", "01");
-      dt2.Rows.Add("카드", "02");
-      dt2.Rows.Add("증권", "03");
-      dt2.Rows.Add("전자세금계산서", "05");
-      dt2.Rows.Add("가상계좌", "11");
-      dt2.Rows.Add("B2B", "12");
-      dt2.Rows.Add("전자어음통합관리", "13");
-      dt2.Rows.Add("국세청", "14");
-      dt2.Rows.Add("여신금융협회", "15");
+      var dt구분 = new DataTable();
+      dt구분.Columns.Add("display");
+      dt구분.Columns.Add("value");
+      dt구분.Rows.Add("- 전체 - ", "");
+      dt구분.Rows.Add("은행", "01");
+      dt구분.Rows.Add("카드", "02");
+      dt구분.Rows.Add("증권", "03");
+      dt구분.Rows.Add("전자세금계산서", "05");
+      dt구분.Rows.Add("가상계좌", "11");
+      dt구분.Rows.Add("B2B", "12");
+      dt구분.Rows.Add("전자어음통합관리", "13");
+      dt구분.Rows.Add("국세청", "14");
+      dt구분.Rows.Add("여신금융협회", "15");
         
       cb구분.DisplayMember = "display";
       cb구분.ValueMember = "value";
-      cb구분.DataSource = dt2;
+      cb구분.DataSource = dt구분;
 
       _bankDt = new DataTable();
       _bankDt.Columns.Add("display");
@@ -1131,8 +1131,7 @@ public class F2000 : FormScreenBase
         throw new Exception("기업번호 조회중 오류가 발생하였습니다. \n" + GDBService.LastErrorMessage);
       }
 
-      DataTable rtnTable = outDataSet.Tables[0];
-      return GetSortedContractId(rtnTable);
+      return GetSortedContractId(outDataSet.Tables[0]);
     }
 
     private DataTable GetDBOnlineInfo(string onlineInfoId)
@@ -1142,7 +1141,7 @@ public class F2000 : FormScreenBase
       return GetDBOnlineInfo(string.Empty, "online_info_id", onlineInfoId ,string.Empty, string.Empty);
     }
 
-    private DataTable GetDBOnlineInfo(string contractId, string searchGbn, string searchText,  string searchgbn, string searchid)
+    private DataTable GetDBOnlineInfo(string contractId, string searchGbn, string searchText,  string bankTypeId, string bankId)
     {
       DataSet outDataSet = null;
 
@@ -1153,8 +1152,8 @@ public class F2000 : FormScreenBase
       inParam.Add(searchGbn, searchText);
       // "searchgbn" carries the type code from cb구분, such as "01". "searchid" carries the bank or
       // card value from cb은행카드.
-      inParam.Add("searchgbn", searchgbn);
-      inParam.Add("searchid", searchid);
+      inParam.Add("searchgbn", bankTypeId);
+      inParam.Add("searchid", bankId);
 
       if (GDBService.Execute("온라인정보조회", inParam, out outDataSet, false) < 0 || outDataSet == null ||
           outDataSet.Tables.Count <= 0)
