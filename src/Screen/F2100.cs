@@ -272,7 +272,7 @@ namespace NewInsManager.Screen
             string 거래점명 = string.Empty;
             string 적요 = string.Empty;
             string 내용 = string.Empty;
-            string 계좌번호 = string.Empty;
+            string 일자별일련번호 = string.Empty;
             string 거래날짜 = string.Empty;
             string 계좌일련번호 = string.Empty;
             string 계좌종류2 = string.Empty;
@@ -300,7 +300,7 @@ namespace NewInsManager.Screen
             {
                 // First add, or first add after a save: the database gives the next free sequence
                 // for this account and date.
-                계좌번호 = 계좌_당일_일련번호(계좌일련번호, 거래날짜.Replace("-", "")).ToString();
+                일자별일련번호 = 계좌_당일_일련번호(계좌일련번호, 거래날짜.Replace("-", "")).ToString();
             }
             // "추가" 버튼을 눌렀을 때
             else if (Btn_stat.Equals("추가"))
@@ -310,11 +310,11 @@ namespace NewInsManager.Screen
                 {
                     // Same account and date as the previous add, so the day sequence continues
                     // from it without another database query (e.g. 3 becomes 4).
-                    계좌번호 = (Convert.ToInt32(_일자별일련번호_P) + 1).ToString();
+                    일자별일련번호 = (Convert.ToInt32(_일자별일련번호_P) + 1).ToString();
                 }
                 else
                 {
-                    계좌번호 = 계좌_당일_일련번호(계좌일련번호, 거래날짜.Replace("-", "")).ToString();
+                    일자별일련번호 = 계좌_당일_일련번호(계좌일련번호, 거래날짜.Replace("-", "")).ToString();
                     // A grid row with the same date and account takes priority over the database
                     // value. The last matching row wins, so rows added in order carry the highest
                     // sequence.
@@ -322,19 +322,19 @@ namespace NewInsManager.Screen
                     {
                         if (해지계좌DataGrid.Rows[i].Cells["TR_DATE"].Value.ToString().Replace("-", "") == 거래날짜.Replace("-", "") && 해지계좌DataGrid.Rows[i].Cells["ACCT_SEQ"].Value.ToString() == 계좌일련번호)
                         {
-                            계좌번호 = (Convert.ToInt32(해지계좌DataGrid.Rows[i].Cells["TR_DATE_SEQ"].Value.ToString()) + 1).ToString();
+                            일자별일련번호 = (Convert.ToInt32(해지계좌DataGrid.Rows[i].Cells["TR_DATE_SEQ"].Value.ToString()) + 1).ToString();
                         }
                     }
                 }
             }
 
             // A failed sequence lookup gives -1; its error is already in the status bar.
-            if (계좌번호 == "-1") return;
-            해지계좌DataGrid.Rows.Add(true, 계좌일련번호, 계좌번호, 구분, 거래날짜, 거래금액, 거래후잔액, 거래점명, 적요, 내용, 계좌종류2);
+            if (일자별일련번호 == "-1") return;
+            해지계좌DataGrid.Rows.Add(true, 계좌일련번호, 일자별일련번호, 구분, 거래날짜, 거래금액, 거래후잔액, 거래점명, 적요, 내용, 계좌종류2);
             // Stored after the row is added so the next add can continue the sequence from it.
             Btn_stat = "추가";
             _거래일자_P = 거래날짜;
-            _일자별일련번호_P = 계좌번호;
+            _일자별일련번호_P = 일자별일련번호;
             _계좌일련번호_P = 계좌일련번호;
             // Locked so every row in the grid belongs to one account until 초기화 unlocks it.
             cbo계좌선택.Enabled = false;
