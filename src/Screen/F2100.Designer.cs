@@ -15,7 +15,6 @@ namespace NewInsManager.Screen
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F2100));
             this.panelMain = new System.Windows.Forms.Panel();
             this.Mainpanel = new System.Windows.Forms.Panel();
             this.해지계좌DataGrid = new System.Windows.Forms.DataGridView();

@@ -118,8 +118,7 @@ namespace NewInsManager.Screen
                 throw new Exception("기업번호 조회중 오류가 발생하였습니다. \n" + GDBService.LastErrorMessage);
             }
 
-            DataTable dtOnlinInfo = dsResult.Tables[0];
-            return this.GetSortedContractId(dtOnlinInfo);
+            return this.GetSortedContractId(dsResult.Tables[0]);
         }
 
         /// <summary>
