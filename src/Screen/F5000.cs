@@ -376,14 +376,14 @@ namespace NewInsManager.Screen
                         this.tbXmlInfo.Text = this.xmlTemp.ToString();
                     }
                     this.tbMenuNm.Text = dataTable.Rows[0]["MENU_NAME"].ToString();
-                    string str = dataTable.Rows[0]["MESSAGE"].ToString();
-                    if (str.Contains("[LOG] 이용자ID "))
-                        str = str.Replace("[LOG] 이용자ID ", "");
+                    string message = dataTable.Rows[0]["MESSAGE"].ToString();
+                    if (message.Contains("[LOG] 이용자ID "))
+                        message = message.Replace("[LOG] 이용자ID ", "");
                     // This assumes the stripped message holds the user id at characters 2 to 9, so
                     // the message must be at least 10 characters long. A shorter one throws into
                     // the catch below after the menu name is already filled in, so the view is not
                     // switched and the grid is not built.
-                    this.tbUserId.Text = str.Substring(2, 8).ToString();
+                    this.tbUserId.Text = message.Substring(2, 8).ToString();
                     if (!string.IsNullOrEmpty(this.xmlTotal.ToString()))
                     {
                         this.xmlTemp = this.xmlTotal.ToString();
@@ -649,25 +649,22 @@ namespace NewInsManager.Screen
             try
             {
                 ++untilNodes;
+                int sectionCount = _getXml.GetSectionNames().Length;
+                for (int sectionSeq = 0; sectionSeq < sectionCount; ++sectionSeq)
                 {
-                    int sectionCount = _getXml.GetSectionNames().Length;
-                    int sectionSeq = 0;
-                    for (; sectionSeq < sectionCount; ++sectionSeq)
+                    TreeNode sectionNode = treeNode.Nodes.Add(this.getSectionValue(_getXml, sectionSeq), "Data Section Name [ " + this.getSectionValue(_getXml, sectionSeq) + " ] ", untilNodes, untilNodes);
+                    int entryCount = _getXml.GetEntryNames(_getXml.GetSectionNames()[sectionSeq]).Length;
+                    for (int entrySeq = 0; entrySeq < entryCount; ++entrySeq)
                     {
-                        TreeNode sectionNode = treeNode.Nodes.Add(this.getSectionValue(_getXml, sectionSeq), "Data Section Name [ " + this.getSectionValue(_getXml, sectionSeq) + " ] ", untilNodes, untilNodes);
-                        int entryCount = _getXml.GetEntryNames(_getXml.GetSectionNames()[sectionSeq]).Length;
-                        for (int entrySeq = 0; entrySeq < entryCount; ++entrySeq)
+                        if (this.getEntryValue(_getXml, sectionSeq, entrySeq).Contains("xml version"))
                         {
-                            if (this.getEntryValue(_getXml, sectionSeq, entrySeq).Contains("xml version"))
-                            {
-                                XmlMemory childXml = new XmlMemory();
-                                childXml.SetStream(this.getEntryValue(_getXml, sectionSeq, entrySeq).ToString());
-                                if (!this.getTreeNode(childXml, sectionNode, untilNodes + 1))
-                                    return false;
-                            }
-                            else
-                                sectionNode.Nodes.Add(this.getEntryName(_getXml, sectionSeq, entrySeq), this.getEntryName(_getXml, sectionSeq, entrySeq) + " (" + this.getEntryValue(_getXml, sectionSeq, entrySeq) + ")", untilNodes + 1, untilNodes + 1);
+                            XmlMemory childXml = new XmlMemory();
+                            childXml.SetStream(this.getEntryValue(_getXml, sectionSeq, entrySeq).ToString());
+                            if (!this.getTreeNode(childXml, sectionNode, untilNodes + 1))
+                                return false;
                         }
+                        else
+                            sectionNode.Nodes.Add(this.getEntryName(_getXml, sectionSeq, entrySeq), this.getEntryName(_getXml, sectionSeq, entrySeq) + " (" + this.getEntryValue(_getXml, sectionSeq, entrySeq) + ")", untilNodes + 1, untilNodes + 1);
                     }
                 }
                 return true;
