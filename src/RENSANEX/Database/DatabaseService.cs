@@ -1220,14 +1220,14 @@ namespace NewInsManager.RENSANEX.Database
             ds = null;
             
             string szQuery = string.Empty;
-            string str = string.Empty;
+            string szWhere = string.Empty;
 
             if (odParams.ContainsKey("contract_id"))
             {
                 string szContractId = odParams["contract_id"].ToString();
                 szContractId = szContractId.Replace("'", "''");
 
-                str = "and c.contract_id = '" + szContractId + "' ";
+                szWhere = "and c.contract_id = '" + szContractId + "' ";
             }
                 szQuery = string.Format
                  (@"   
@@ -1269,7 +1269,7 @@ namespace NewInsManager.RENSANEX.Database
                 order by d.sort_order, c.bank_id
 
 
-            ", str);
+            ", szWhere);
 
                 Trace.WriteLine("------------------------------------------------------------------");
                 Trace.WriteLine("szQuery:" + szQuery);
