@@ -28,7 +28,7 @@ namespace NewInsManager.Screen
             fullPath = path;
             InitializeComponent();
             tbx.AllowDrop= true;
-            tbx.PreviewKeyDown+= new PreviewKeyDownEventHandler(TbData_PreviewKeyDown);
+            tbx.PreviewKeyDown+= new PreviewKeyDownEventHandler(Tbx_PreviewKeyDown);
             tbx.DragDrop += new DragEventHandler(Tbx_DragDrop);
             tbx.DragEnter += new DragEventHandler(Tbx_DragEnter);
             timer = new System.Windows.Forms.Timer();
@@ -61,7 +61,7 @@ namespace NewInsManager.Screen
 
                 // Only the first dropped file is used; the rest are ignored.
                 fullPath = files[0];
-                SetTbData(fullPath);
+                SetTitle(fullPath);
                 LoadServiceLog();
             }
             catch (System.Exception ex)
@@ -69,7 +69,7 @@ namespace NewInsManager.Screen
                 MessageBox.Show(ex.Message);
             }
         }
-        private void TbData_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        private void Tbx_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             if (e.Control == false)
                 return;
@@ -80,7 +80,7 @@ namespace NewInsManager.Screen
         {
             try
             {
-                SetTbData(fullPath);
+                SetTitle(fullPath);
                 LoadServiceLog();
                 SetActivateLog(true);
                 timer.Start();
@@ -178,7 +178,7 @@ namespace NewInsManager.Screen
         }
 
 
-        void SetTbData(String data)
+        void SetTitle(String data)
         {
             this.Text = "로그보기 (" + data + ")";
         }
